@@ -1,5 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -7,10 +12,59 @@ using Xunit;
 
 /// <summary>Starts the program as the example does, in a fresh working directory, and drives the console player.</summary>
 public static class Harness {
-    public static string Start(float seconds = 2f) {
-        string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        Directory.SetCurrentDirectory(dir);
+    private static Process server;
+    private static readonly HttpClient http = new HttpClient();
+
+    /// <summary>Starts the stand-in game server on a free loopback port and points GAME_SERVER at it.</summary>
+    public static void StartServer(params string[] args) {
+        StopServer();
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
+        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
+        start.ArgumentList.Add("--url");
+        start.ArgumentList.Add(url + "/");
+        foreach (string arg in args) start.ArgumentList.Add(arg);
+        server = Process.Start(start);
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => StopServer();
+        Environment.SetEnvironmentVariable("GAME_SERVER", url);
+        for (int i = 0; i < 100 && Call("Common/check_if_server_is_reachable.php") != "UP"; i++) Thread.Sleep(100);
+    }
+
+    /// <summary>Points GAME_SERVER at a closed port: the server is down.</summary>
+    public static void StopServer() {
+        if (server != null && !server.HasExited) server.Kill();
+        server = null;
+        Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:9");
+    }
+
+    /// <summary>A call to the server as another device would make it; path after /callbreakking/.</summary>
+    public static string Call(string path) {
+        try {
+            return http.GetStringAsync(Environment.GetEnvironmentVariable("GAME_SERVER") + "/callbreakking/" + path).Result;
+        } catch (AggregateException) {
+            return null;
+        }
+    }
+
+    /// <summary>Steps frames until the screen shows the text, for at most the given seconds of game time.</summary>
+    public static string RunUntil(string text, float seconds = 10f) {
+        for (float t = 0; t < seconds && !Player.Screen().Contains(text); t += 0.1f) {
+            Player.Run(0.1f);
+            Thread.Sleep(5);
+        }
+        return Player.Screen();
+    }
+
+    /// <summary>Starts the program; with restart, again in the same working directory (its PlayerPrefs kept).</summary>
+    public static string Start(float seconds = 2f, bool restart = false) {
+        if (!restart) {
+            string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Directory.SetCurrentDirectory(dir);
+        }
         Player.Reset();
         Program.CreateScene();
         Player.Run(seconds);
