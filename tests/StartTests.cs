@@ -4,6 +4,7 @@ using Xunit;
 public class StartTests {
     [Fact]
     public void StartShowsMenuAndRulesPopup() {
+        Harness.StartServer();
         string screen = Harness.Start();
         Assert.Contains("Game Rules", screen);
         Assert.Contains("Play with Computers", screen);
