@@ -39,15 +39,12 @@ namespace UnityEngine {
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
     public enum KeyCode { None, Escape }
 
-    public class Texture : Object {
-        public int width { get; protected set; }
-        public int height { get; protected set; }
-    }
+    public class Texture : Object { }
 
     public class Texture2D : Texture {
         // The loaded image's bytes; a new texture is blank.
         internal byte[] data;
-        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+        public Texture2D(int width, int height) { }
     }
 
     public class Sprite : Object { }
