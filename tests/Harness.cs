@@ -44,16 +44,19 @@ public static class Harness {
     public static string Call(string path) {
         try {
             return http.GetStringAsync(Environment.GetEnvironmentVariable("GAME_SERVER") + "/callbreakking/" + path).Result;
-        } catch (AggregateException) {
-            return null;
+        } catch (AggregateException e) {
+            return e.InnerException.Message;
         }
     }
 
-    /// <summary>Steps frames until the screen shows the text, for at most the given seconds of game time.</summary>
+    /// <summary>Runs frames in real time until the screen shows the text, for at most the given seconds.</summary>
     public static string RunUntil(string text, float seconds = 10f) {
-        for (float t = 0; t < seconds && !Player.Screen().Contains(text); t += 0.1f) {
-            Player.Run(0.1f);
-            Thread.Sleep(5);
+        Stopwatch clock = Stopwatch.StartNew();
+        float start = Player.time;
+        while (clock.Elapsed.TotalSeconds < seconds && !Player.Screen().Contains(text)) {
+            Player.Step();
+            double ahead = Player.time - start - clock.Elapsed.TotalSeconds;
+            if (ahead > 0) Thread.Sleep(TimeSpan.FromSeconds(ahead));
         }
         return Player.Screen();
     }

@@ -115,7 +115,16 @@ namespace UnityEngine {
             Text text = go.Find<Text>();
             if (text != null && !string.IsNullOrWhiteSpace(text.text)) sb.AppendLine("  " + text.text);
             else if (go.Find<Image>() != null && go.name.StartsWith("Card/")) sb.AppendLine("  (" + go.name + ")");
-            foreach (Transform child in go.transform.children.ToArray()) List(child.gameObject, sb);
+            Transform[] children = go.transform.children.ToArray();
+            int first = Array.FindLastIndex(children, c => Covers(c.gameObject));
+            for (int i = Math.Max(first, 0); i < children.Length; i++) List(children[i].gameObject, sb);
+        }
+
+        // An opaque image over the whole canvas hides what was drawn before it.
+        private static bool Covers(GameObject go) {
+            Image image = go.Find<Image>();
+            return go.activeInHierarchy && image != null && image.color.a >= 1 && go.transform is RectTransform rt
+                && rt.sizeDelta.x >= 800 && rt.sizeDelta.y >= 600;
         }
 
         // A button's label: the texts inside it, or else its image and the images inside it.
