@@ -3468,7 +3468,7 @@ public class GameScreen1 : MonoBehaviour
 	/// Estimates a computer bid from the hand. Each ace counts 1. The king and queen of spades
 	/// count 1. The heart king counts 1 when clubCount is at least 3, and the club king counts 1
 	/// when diamondCount is at least 3. heartCount counts spades 2–J, and every card above 3 of
-	/// those adds 1 more. The diamond king never counts, because threeCount1 stays 0. A zero total
+	/// those adds 1 more. The diamond king counts 1 when threeCount1 is at least 3. A zero total
 	/// bids 1, and results are capped, so 5 becomes 4 and 6 or more becomes 5. For example, two
 	/// aces plus 4 low spades give 2 + 2 = 4.
 	/// </summary>
@@ -3495,7 +3495,7 @@ public class GameScreen1 : MonoBehaviour
 				diamondCount++;
 			
 			if(playerCardSetId[j]>=39 && playerCardSetId[j]<=51)
-				diamondCount++;
+				threeCount1++;
 		}
 		
 		for (int j=0; j<13; j++) 
