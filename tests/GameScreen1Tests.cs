@@ -33,7 +33,9 @@ public class GameScreen1Tests {
         }
         Assert.Equal(65, plays);
         Player.Run(2f);
-        Assert.Contains("Play with Computers", Player.Screen());
+        string menu = Player.Screen();
+        Assert.Contains("Play with Computers", menu);
+        Assert.Contains("  " + PlayerPrefs.GetInt("TotalCoinsVsComputer") + "\n", menu);
         Assert.Contains(PlayerPrefs.GetInt("TotalCoinsVsComputer") - coins, new[] { 2000, 1000, 500, 200 });
         Assert.Empty(Player.errors);
     }
