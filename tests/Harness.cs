@@ -30,7 +30,10 @@ public static class Harness {
         server = Process.Start(start);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => StopServer();
         Environment.SetEnvironmentVariable("GAME_SERVER", url);
-        for (int i = 0; i < 100 && Call("Common/check_if_server_is_reachable.php") != "UP"; i++) Thread.Sleep(100);
+        for (int i = 0; Call("Common/check_if_server_is_reachable.php") != "UP"; i++) {
+            Assert.True(i < 300, "the stand-in server did not start");
+            Thread.Sleep(100);
+        }
     }
 
     /// <summary>Points GAME_SERVER at a closed port: the server is down.</summary>

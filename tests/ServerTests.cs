@@ -4,7 +4,10 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-public class ServerTests {
+public class ServerTests : IDisposable {
+    // No server is left behind for the next test, least of all one reporting a new version.
+    public void Dispose() { Harness.StopServer(); }
+
     // Another player registers and posts his lifetime coins, as his own game would.
     private static void OtherPlayer(string guestName, int coins) {
         string mobileId = Harness.Call("V1.8/get_unique_mobile_id_from_server.php");
@@ -17,7 +20,7 @@ public class ServerTests {
     public void StartRegistersAndHeaderShowsGuestName() {
         Harness.StartServer();
         Harness.Start();
-        for (int i = 0; i < 100 && PlayerPrefs.GetString("unique_id") == ""; i++) Harness.RunUntil("never", 0.1f);
+        for (int i = 0; i < 300 && PlayerPrefs.GetString("unique_id") == ""; i++) Harness.RunUntil("never", 0.1f);
         Assert.Matches("^Guest_[0-9]{5}$", PlayerPrefs.GetString("guest_name"));
         Assert.Matches("^[A-Za-z0-9]+$", PlayerPrefs.GetString("mobile_id"));
         Assert.True(PlayerPrefs.GetString("unique_id").Length > 40);

@@ -33,6 +33,7 @@ namespace UnityEngine {
             roots.Clear(); behaviours.Clear(); invokes.Clear(); coroutines.Clear(); listed.Clear(); errors.Clear();
             time = 0; quitRequested = false; GUI.typed = null; GUI.shownField = null; Input.keyUp = KeyCode.None;
             PlayerPrefs.Reload();
+            Debug.Reopen();
         }
 
         internal static void SendMessage(MonoBehaviour target, string method) {

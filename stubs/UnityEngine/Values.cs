@@ -128,6 +128,14 @@ namespace UnityEngine {
                 log.WriteLine(message);
             }
         }
+
+        // Closes the log, so the next line goes to Player.log in the current directory.
+        internal static void Reopen() {
+            lock (typeof(Debug)) {
+                if (log != null) log.Dispose();
+                log = null;
+            }
+        }
     }
 
     public static class Application {
