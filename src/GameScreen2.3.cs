@@ -488,11 +488,11 @@ public partial class GameScreen2 : MonoBehaviour
 		// In two-player online play, seat 1 only raises a flag and waits. Seat 3 asks seat 1
 		// through the server to start. Any other stored value, including the default 0 when the
 		// key is missing, does neither.
-		if(PlayerPrefs.GetInt("playerNumber_online_with2Players")==1)
+		if(PlayerPrefs.GetInt("PlayerNumberVsOnePlayer")==1)
 		{
 			waitForStartingAnimationInGame=true;
 		}
-		else if(PlayerPrefs.GetInt("playerNumber_online_with2Players")==3)
+		else if(PlayerPrefs.GetInt("PlayerNumberVsOnePlayer")==3)
 		{
 			askPlayer1ToStartTheGame ();
 		}

@@ -191,7 +191,7 @@ public partial class GameScreen2 : MonoBehaviour {
     {
         // The server returns one comma-separated line; the player number and game key are read
         // from PlayerPrefs, so they must be stored before this runs.
-        string makeURL = "http://www.cardgames.example/callbreakking/" + BraraTix.gameVersion + "/play2P/fetch_new_game_from_active_game.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + PlayerPrefs.GetString("gameKey_online_with2Players") + "&playerNo=" + PlayerPrefs.GetInt("playerNumber_online_with2Players");
+        string makeURL = "http://www.cardgames.example/callbreakking/" + BraraTix.gameVersion + "/play2P/fetch_new_game_from_active_game.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + PlayerPrefs.GetString("GameKeyVsOnePlayer") + "&playerNo=" + PlayerPrefs.GetInt("PlayerNumberVsOnePlayer");
         Debug.Log("makeURL - " + makeURL);
 
         WWW www = new WWW(makeURL);

@@ -671,7 +671,7 @@ public partial class GameScreen2 : MonoBehaviour
 	private IEnumerator WWW_updateBidValueOnTheServer(int playerNo, int bidValue)
 	{
 		// roundNo is the count of finished rounds plus one, which is the round now being bid.
-		string makeURL = ("http://www.braratix.example/callbreakking/" + BraraTix.gameVersion + "/play2P/update_bid_value_on_the_server.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=" +  "1" + "&appId=" + "1" + "&appModeId=" + "1" + "&gameKey=" + PlayerPrefs.GetString("gameKey_online_with2Players") + "&roundNo=" + (ScoreBoardDBVsComputer.getRoundNumberVsComputer() + 1) + "&playerNo=" + playerNo + "&bidValue=" + bidValue + "&memKey=" + PlayerPrefs.GetString("Match2Players_MemKey2"));
+		string makeURL = ("http://www.braratix.example/callbreakking/" + BraraTix.gameVersion + "/play2P/update_bid_value_on_the_server.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=" +  "1" + "&appId=" + "1" + "&appModeId=" + "1" + "&gameKey=" + PlayerPrefs.GetString("GameKeyVsOnePlayer") + "&roundNo=" + (ScoreBoardDBVsComputer.getRoundNumberVsComputer() + 1) + "&playerNo=" + playerNo + "&bidValue=" + bidValue + "&memKey=" + PlayerPrefs.GetString("Match2Players_MemKey2"));
 		Debug.Log("makeURL - " + makeURL);
 		
 		

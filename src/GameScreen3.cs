@@ -28,9 +28,9 @@ public class GameScreen3 : GameScreen
         Instance = this;
         commonMethods = new CommonMethods();
         commonMethods.setFontName("Calibri");
-        // The stored game key is emptied on start, and the fetch URL reads it back from
-        // PlayerPrefs. Until something else writes it, the request carries an empty gameKey.
-        PlayerPrefs.SetString("gameKey_online_with2Players", string.Empty);
+        // The stored game key is emptied on start; the pairing writes it, and the fetch URL reads
+        // it back from PlayerPrefs.
+        PlayerPrefs.SetString("GameKeyVsOnePlayer", string.Empty);
     } // END of 'Start' method
 
     private void reset()
@@ -69,7 +69,7 @@ public class GameScreen3 : GameScreen
     {
         // The unique id and game key are appended without URL escaping. They must not contain
         // characters such as '&' or spaces.
-        string makeURL = "http://www.game-server.example/callbreakking/" + BraraTix.gameVersion + "/play2P/fetch_new_game_from_active_game.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + PlayerPrefs.GetString("gameKey_online_with2Players");
+        string makeURL = "http://www.game-server.example/callbreakking/" + BraraTix.gameVersion + "/play2P/fetch_new_game_from_active_game.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + PlayerPrefs.GetString("GameKeyVsOnePlayer");
 
         Debug.Log("makeURL - " + makeURL);
         WWW www = new WWW(makeURL);
