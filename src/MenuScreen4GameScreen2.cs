@@ -54,8 +54,7 @@ public class MenuScreen4GameScreen2 : MonoBehaviour
             {
                 OnBackClick();
             });
-        // The button is created hidden and does nothing until another part activates it.
-        backButtonGO.SetActive(false);
+        backButtonGO.SetActive(true);
         return (panelObject);
     }
     public void UpdateScore()

@@ -57,9 +57,7 @@ public class MenuScreen4GameScreen3 : MonoBehaviour
             {
                 OnBackClick();
             });
-        // The back button starts hidden, so this handler cannot fire until something activates
-        // backButtonGO.
-        backButtonGO.SetActive(false);
+        backButtonGO.SetActive(true);
         return (panelObject);
     }
     public void UpdateScore()

@@ -57,8 +57,7 @@ public class MenuScreen4GameScreen4 : MonoBehaviour
             {
                 OnBackClick();
             });
-        // Hidden at creation; until shown, players cannot leave this screen via this button.
-        backButtonGO.SetActive(false);
+        backButtonGO.SetActive(true);
         return (panelObject);
     }
     public void UpdateScore()
