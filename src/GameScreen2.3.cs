@@ -178,6 +178,8 @@ public partial class GameScreen2 : MonoBehaviour
 
 		}
 
+		UpdateScoreScreenPopup();
+
 		// The three popups are children of panelObjectForPopup and hidden at start. The dimming
 		// layer panelObjectForPopupBkg is also created hidden.
 		makeABidPopup = commonMethods.CreateImageAtLocWithRotation (panelObjectForPopup.transform, "popup1", 0, 35, 450, 225, 180);

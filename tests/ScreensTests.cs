@@ -148,6 +148,8 @@ public class ScreensTests {
         Assert.Equal("5", Harness.Call(bid + 1));
         Until(() => Harness.Call(bid + 2) != "0");
         Assert.Equal("3", Harness.Call(bid + 2));
+        Assert.Contains("SCORE BOARD", Harness.Click("score_white"));
+        Assert.DoesNotContain("SCORE BOARD", Harness.Click("exit_blue"));
         Assert.Empty(Player.errors);
     }
 
