@@ -194,6 +194,19 @@ namespace UnityEngine {
             }
         }
 
+        // As the editor does: "Script.Method" sends that message to the script on the scene;
+        // with a value, "Script.field" is set to it.
+        private static void Message(string target, string value) {
+            int dot = target.LastIndexOf('.');
+            MonoBehaviour script = behaviours.Find(b => b.GetType().Name == target.Substring(0, Math.Max(dot, 0)));
+            if (script == null) { Console.WriteLine("no such script: " + target); return; }
+            string member = target.Substring(dot + 1);
+            if (value == null) { SendMessage(script, member); return; }
+            FieldInfo field = script.GetType().GetField(member);
+            if (field == null) Console.WriteLine("no such field: " + target);
+            else field.SetValue(script, Convert.ChangeType(value, field.FieldType, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
         private static float Execute(string command) {
             int space = command.IndexOf(' ');
             string verb = space < 0 ? command : command.Substring(0, space);
@@ -204,9 +217,11 @@ namespace UnityEngine {
                 case "type": Type(arg); break;
                 case "key": if (arg == "escape") Key(KeyCode.Escape); break;
                 case "wait": float.TryParse(arg, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float s); return time + s;
+                case "call": Message(arg, null); break;
+                case "set": int at = arg.IndexOf(' '); if (at > 0) Message(arg.Substring(0, at), arg.Substring(at + 1).Trim()); break;
                 case "quit": quitRequested = true; break;
                 case "": break;
-                default: Console.WriteLine("commands: screen, click N|text, type text, key escape, wait seconds, quit"); break;
+                default: Console.WriteLine("commands: screen, click N|text, type text, key escape, wait seconds, call Script.Method, set Script.field value, quit"); break;
             }
             return 0;
         }
