@@ -799,6 +799,10 @@ public partial class GameScreen4 : MonoBehaviour
                     player2CardSelectedIndex = -1;
                     player3CardSelectedIndex = -1;
                     player4CardSelectedIndex = -1;
+                    // After the 13th trick every hand is empty and the round ends, as in GameScreen1.
+                    if(checkGameOverCondition()) {
+                        OnGameOver();
+                    }
                     // The winner leads, so any visible card may be played and the whole hand is
                     // lifted.
                     for(int chkm=0;chkm<13;chkm++) {
@@ -852,7 +856,9 @@ public partial class GameScreen4 : MonoBehaviour
                     // slot 1. It is then animated and sent to the server. whichCardToPlay must
                     // return a valid index, because that index is used immediately to pick the
                     // card's image and position.
-                    if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
+                    if(checkGameOverCondition()) {
+                        OnGameOver();
+                    } else if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
                         player2CardSelectedIndex = whichCardToPlay(player2CardSetId,player2CardSetVisible,1,0,0,0,"P2");
                         chance1Card = commonMethods.CreateImageAtLoc(panelObject.transform, "Card/"+player2CardSetName[player2CardSelectedIndex],player2CardSetXLocationProjection[player2CardSelectedIndex],player2CardSetYLocationProjection[player2CardSelectedIndex],80f,116f);
                         chance1CardId = player2CardSetId[player2CardSelectedIndex];
@@ -902,7 +908,9 @@ public partial class GameScreen4 : MonoBehaviour
                     player3CardSelectedIndex = -1;
                     player4CardSelectedIndex = -1;
                     StopAllTimers();
-                    if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
+                    if(checkGameOverCondition()) {
+                        OnGameOver();
+                    } else if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
                         Player1WaitingForPlayer3Move();
                     } else if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 3) {
                         Player3WaitingForPlayer1Move();
@@ -950,7 +958,9 @@ public partial class GameScreen4 : MonoBehaviour
                     player4CardSelectedIndex = -1;
                     StopAllTimers();
                     StartTimerForP4();
-                    if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
+                    if(checkGameOverCondition()) {
+                        OnGameOver();
+                    } else if(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1) {
                         player4CardSelectedIndex = whichCardToPlay(player4CardSetId,player4CardSetVisible,1,0,0,0,"P4");
                         chance1Card = commonMethods.CreateImageAtLoc(panelObject.transform, "Card/"+player4CardSetName[player4CardSelectedIndex],player4CardSetXLocationProjection[player4CardSelectedIndex],player4CardSetYLocationProjection[player4CardSelectedIndex],80f,116f);
                         chance1CardId = player4CardSetId[player4CardSelectedIndex];

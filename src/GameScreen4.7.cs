@@ -107,12 +107,12 @@ public partial class GameScreen4 : MonoBehaviour {
         if (ScoreBoardDBVsOnePlayer.getPlayer4Round5PointsVsOnePlayer() != 0)
             commonMethods.CreateText(scoreScreenPopup.transform, 250, -42, 0, 0, ScoreBoardDBVsOnePlayer.getPlayer4Round5PointsVsOnePlayer().ToString("0.0"), 22, "black");
 
-        // Totals are always drawn, even when 0. They come from the VsComputer store, while round
-        // cells come from the VsOnePlayer store.
-        commonMethods.CreateText(scoreScreenPopup.transform, -145, -72, 0, 0, ScoreBoardDBVsComputer.getPlayer1TotalPointsVsComputer().ToString("0.0"), 22, "black");
-        commonMethods.CreateText(scoreScreenPopup.transform, -10, -72, 0, 0, ScoreBoardDBVsComputer.getPlayer2TotalPointsVsComputer().ToString("0.0"), 22, "black");
-        commonMethods.CreateText(scoreScreenPopup.transform, 125, -72, 0, 0, ScoreBoardDBVsComputer.getPlayer3TotalPointsVsComputer().ToString("0.0"), 22, "black");
-        commonMethods.CreateText(scoreScreenPopup.transform, 250, -72, 0, 0, ScoreBoardDBVsComputer.getPlayer4TotalPointsVsComputer().ToString("0.0"), 22, "black");
+        // Totals are always drawn, even when 0. Like the round cells, they come from the
+        // VsOnePlayer store.
+        commonMethods.CreateText(scoreScreenPopup.transform, -145, -72, 0, 0, ScoreBoardDBVsOnePlayer.getPlayer1TotalPointsVsOnePlayer().ToString("0.0"), 22, "black");
+        commonMethods.CreateText(scoreScreenPopup.transform, -10, -72, 0, 0, ScoreBoardDBVsOnePlayer.getPlayer2TotalPointsVsOnePlayer().ToString("0.0"), 22, "black");
+        commonMethods.CreateText(scoreScreenPopup.transform, 125, -72, 0, 0, ScoreBoardDBVsOnePlayer.getPlayer3TotalPointsVsOnePlayer().ToString("0.0"), 22, "black");
+        commonMethods.CreateText(scoreScreenPopup.transform, 250, -72, 0, 0, ScoreBoardDBVsOnePlayer.getPlayer4TotalPointsVsOnePlayer().ToString("0.0"), 22, "black");
 
         if (isGameOverFinal) {
             string pl1Rank = string.Empty, pl2Rank = string.Empty, pl3Rank = string.Empty, pl4Rank = string.Empty;
@@ -120,8 +120,8 @@ public partial class GameScreen4 : MonoBehaviour {
             // Ranks by total points. After sorting in descending order, each position goes to the
             // first unranked player whose total matches it.
             float[] pointsArray = new float[] {
-            ScoreBoardDBVsComputer.getPlayer1TotalPointsVsComputer(), ScoreBoardDBVsComputer.getPlayer2TotalPointsVsComputer(),
-            ScoreBoardDBVsComputer.getPlayer3TotalPointsVsComputer(), ScoreBoardDBVsComputer.getPlayer4TotalPointsVsComputer()};
+            ScoreBoardDBVsOnePlayer.getPlayer1TotalPointsVsOnePlayer(), ScoreBoardDBVsOnePlayer.getPlayer2TotalPointsVsOnePlayer(),
+            ScoreBoardDBVsOnePlayer.getPlayer3TotalPointsVsOnePlayer(), ScoreBoardDBVsOnePlayer.getPlayer4TotalPointsVsOnePlayer()};
             // Sort the array in descending order using Array.Reverse
             Array.Sort(pointsArray);
             Array.Reverse(pointsArray);
@@ -131,7 +131,7 @@ public partial class GameScreen4 : MonoBehaviour {
             for (int i = 0; i < pointsArray.Length; i++) {
                 // Only P1 changes stored rewards: coins, stars, games played and the server score.
                 // Every call made while isGameOverFinal is set adds these again.
-                if (ScoreBoardDBVsComputer.getPlayer1TotalPointsVsComputer() == pointsArray[i] && pl1Rank == string.Empty) {
+                if (ScoreBoardDBVsOnePlayer.getPlayer1TotalPointsVsOnePlayer() == pointsArray[i] && pl1Rank == string.Empty) {
                     int pl1RankInt = i + 1;
                     pl1Rank = getRankString(pl1RankInt);
                     ScoreBoardDBVsComputer.setTotalCoinsVsComputer(ScoreBoardDBVsComputer.getTotalCoinsVsComputer() + getCoins(pl1RankInt));
@@ -150,15 +150,15 @@ public partial class GameScreen4 : MonoBehaviour {
                     // for them.
                     pl1Coins = string.Empty + getCoins(pl1RankInt);
 
-                } else if (ScoreBoardDBVsComputer.getPlayer2TotalPointsVsComputer() == pointsArray[i] && pl2Rank == string.Empty) {
+                } else if (ScoreBoardDBVsOnePlayer.getPlayer2TotalPointsVsOnePlayer() == pointsArray[i] && pl2Rank == string.Empty) {
                     int pl2RankInt = i + 1;
                     pl2Rank = getRankString(pl2RankInt);
                     pl2Coins = string.Empty + getCoins(pl2RankInt);
-                } else if (ScoreBoardDBVsComputer.getPlayer3TotalPointsVsComputer() == pointsArray[i] && pl3Rank == string.Empty) {
+                } else if (ScoreBoardDBVsOnePlayer.getPlayer3TotalPointsVsOnePlayer() == pointsArray[i] && pl3Rank == string.Empty) {
                     int pl3RankInt = i + 1;
                     pl3Rank = getRankString(pl3RankInt);
                     pl3Coins = string.Empty + getCoins(pl3RankInt);
-                } else if (ScoreBoardDBVsComputer.getPlayer4TotalPointsVsComputer() == pointsArray[i] && pl4Rank == string.Empty) {
+                } else if (ScoreBoardDBVsOnePlayer.getPlayer4TotalPointsVsOnePlayer() == pointsArray[i] && pl4Rank == string.Empty) {
                     int pl4RankInt = i + 1;
                     pl4Rank = getRankString(pl4RankInt);
                     pl4Coins = string.Empty + getCoins(pl4RankInt);
@@ -175,13 +175,75 @@ public partial class GameScreen4 : MonoBehaviour {
         }
     }
 
+    /// <summary>
+    /// True only when every slot of all four hands is hidden, i.e. all 13 tricks have been
+    /// collected.
+    /// </summary>
+    bool checkGameOverCondition() {
+        for (int i = 0; i < 13; i++) {
+            if (player1CardSetVisible[i] || player2CardSetVisible[i] || player3CardSetVisible[i] || player4CardSetVisible[i])
+                return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Ends a round as GameScreen1 does, with the VsOnePlayer store: the round is scored before the
+    /// score board is rebuilt, then the round number is advanced; reaching 5 marks the final round.
+    /// </summary>
+    void OnGameOver() {
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnGameOver **********");
+
+        isGameOver = true;
+        StopAllTimers();
+        ScoreBoardDBVsOnePlayer.updateRoundScore();
+        UpdateScoreScreenPopup();
+        ScoreBoardDBVsOnePlayer.setRoundNumberVsOnePlayer(ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() + 1);
+        if (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 5)
+            isGameOverFinal = true;
+        if (isGameOverFinal) {
+            UpdateScoreScreenPopup();
+            commonMethods.CreateImageAtLoc(scoreScreenPopup.transform, "game_over", 0, 175, 300, 80);
+        }
+        panelObjectForPopupBkg.SetActive(true);
+        scoreScreenPopup.SetActive(true);
+    }
+
     void OnScoreClicked() {
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnScoreClicked **********");
+
+        if (!isMovementOn && !isPopupVisible) {
+            if (PlayerPrefs.GetString("IsSoundOn") == "Yes")
+                BraraTix.Instance.button_click1.Play();
+            scoreScreenPopup.SetActive(true);
+            panelObjectForPopupBkg.SetActive(true);
+        }
     }
     void OnSoundOffClicked() //Sound Off
     {
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnSoundOffClicked **********");
+
+        if (!isMovementOn && !isPopupVisible) {
+            soundOnButton.SetActive(true);
+            soundOffButton.SetActive(false);
+            PlayerPrefs.SetString("IsSoundOn", "Yes");
+            if (PlayerPrefs.GetString("IsSoundOn") == "Yes")
+                BraraTix.Instance.button_click1.Play();
+        }
     }
     void OnSoundOnClicked() //Sound On
     {
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnSoundOnClicked **********");
+
+        if (!isMovementOn && !isPopupVisible) {
+            soundOnButton.SetActive(false);
+            soundOffButton.SetActive(true);
+            PlayerPrefs.SetString("IsSoundOn", "No");
+        }
     }
     void OnExitClicked() //Exit from game via question
     {
@@ -230,8 +292,27 @@ public partial class GameScreen4 : MonoBehaviour {
         panelObjectForPopupBkg.SetActive(false);
     }
 
-    void OnGameOverScoreBoardClicked() { } //Display Score board popup on game over.
-    void OnGameOverMenuClicked() { } //Load MenuSceen after game is over without score board popup.
+    void OnGameOverScoreBoardClicked() { //Display Score board popup on game over.
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnGameOverScoreBoardClicked **********");
+
+        if (PlayerPrefs.GetString("IsSoundOn") == "Yes")
+            BraraTix.Instance.button_click1.Play();
+        gameOverPopup.SetActive(false);
+        panelObjectForPopupBkg.SetActive(false);
+        scoreScreenPopup.SetActive(true);
+        panelObjectForPopupBkg.SetActive(true);
+    }
+    void OnGameOverMenuClicked() { //Load MenuSceen after game is over without score board popup.
+        if (BraraTix.Instance.isDebuggerOn)
+            Debug.Log("********** GameScreen4 : OnGameOverMenuClicked **********");
+
+        if (PlayerPrefs.GetString("IsSoundOn") == "Yes")
+            BraraTix.Instance.button_click1.Play();
+        gameOverPopup.SetActive(false);
+        panelObjectForPopupBkg.SetActive(false);
+        OnExitOk();
+    }
 
     /*********************************** Code Section for Bid Re/Placing ***********************************/
     void bidForPlayerP2() {

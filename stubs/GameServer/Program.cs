@@ -7,6 +7,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace GameServer {
@@ -55,6 +56,10 @@ namespace GameServer {
             int status = 200;
             string type = "text/plain; charset=utf-8";
             byte[] body;
+            // The game's start handshake on two devices (GameScreen4: both keys "0", then the fetch,
+            // then "1") relies on the other device polling while this fetch is under way, as it does
+            // over a real network; an instant reply would leave the other device waiting for "0,0".
+            if (path.EndsWith("/play2P/fetch_new_game_from_active_game.php")) Thread.Sleep(600);
             try {
                 string[] seg = path.Trim('/').Split('/');
                 string reply = null;
