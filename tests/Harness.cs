@@ -52,6 +52,16 @@ public static class Harness {
         }
     }
 
+    // Another player registers and posts his lifetime coins (and country, city), as his own game would.
+    public static void OtherPlayer(string guestName, int coins, int countryId = 0, string city = "") {
+        string mobileId = Harness.Call("V1.8/get_unique_mobile_id_from_server.php");
+        Assert.Contains("Success", Harness.Call("V1.8/insert_unique_mobile_id_for_your_mobile.php?mobileId=" + mobileId + "&guestName=" + guestName));
+        string uniqueId = Harness.Call("V1.8/get_unique_id.php?mobileId=" + mobileId);
+        Harness.Call("V1.8/update_with3comp_score_on_server_asper_mobile_id.php?uniqueId=" + uniqueId + "&totalCoins=" + coins + "&totalStarValue=3&totalGamePlayed=2");
+        if (countryId != 0) Harness.Call("V1.8/update_country_id_on_server.php?uniqueId=" + uniqueId + "&countryId=" + countryId);
+        if (city != "") Harness.Call("V1.8/update_city_name_on_server_if_mobile_id_exist.php?uniqueId=" + uniqueId + "&cityName=" + city);
+    }
+
     /// <summary>Runs frames in real time until the screen shows the text, for at most the given seconds.</summary>
     public static string RunUntil(string text, float seconds = 10f) {
         Stopwatch clock = Stopwatch.StartNew();

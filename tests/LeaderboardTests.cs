@@ -8,16 +8,6 @@ using Xunit;
 
 // Jobs 11-14: the Leaderboard, player details and likes, name and city, country, Facebook.
 public class LeaderboardTests {
-    // Another player registers and posts his lifetime coins (and country, city), as his own game would.
-    private static void OtherPlayer(string guestName, int coins, int countryId = 0, string city = "") {
-        string mobileId = Harness.Call("V1.8/get_unique_mobile_id_from_server.php");
-        Assert.Contains("Success", Harness.Call("V1.8/insert_unique_mobile_id_for_your_mobile.php?mobileId=" + mobileId + "&guestName=" + guestName));
-        string uniqueId = Harness.Call("V1.8/get_unique_id.php?mobileId=" + mobileId);
-        Harness.Call("V1.8/update_with3comp_score_on_server_asper_mobile_id.php?uniqueId=" + uniqueId + "&totalCoins=" + coins + "&totalStarValue=3&totalGamePlayed=2");
-        if (countryId != 0) Harness.Call("V1.8/update_country_id_on_server.php?uniqueId=" + uniqueId + "&countryId=" + countryId);
-        if (city != "") Harness.Call("V1.8/update_city_name_on_server_if_mobile_id_exist.php?uniqueId=" + uniqueId + "&cityName=" + city);
-    }
-
     // Steps frames in real time, as the console player does.
     private static string Wait(float seconds) {
         for (float t = 0; t < seconds; t += Player.FrameTime) {
@@ -30,7 +20,7 @@ public class LeaderboardTests {
     // Starts the game (registration included) and opens the Leaderboard.
     private static string Open(params (string name, int coins)[] others) {
         Harness.StartServer();
-        foreach (var o in others) OtherPlayer(o.name, o.coins);
+        foreach (var o in others) Harness.OtherPlayer(o.name, o.coins);
         Boot();
         Harness.Click("LEADERBOARD");
         return Wait(0.5f);
@@ -231,7 +221,7 @@ public class LeaderboardTests {
     public void BoardOrderingPagingAndRegions() {
         Harness.StartServer();
         int[] coins = { 700, 3000, 1500, 200, 9000, 450, 1200, 800 };
-        for (int i = 0; i < coins.Length; i++) OtherPlayer("Pl_" + (char)('A' + i), coins[i], i % 2 == 0 ? 90 : 17, i < 4 ? "Pune" : "Goa");
+        for (int i = 0; i < coins.Length; i++) Harness.OtherPlayer("Pl_" + (char)('A' + i), coins[i], i % 2 == 0 ? 90 : 17, i < 4 ? "Pune" : "Goa");
         Boot();
         Harness.Call("V1.8/update_with3comp_score_on_server_asper_mobile_id.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&totalCoins=1000&totalStarValue=4&totalGamePlayed=1");
         string screen = Do("LEADERBOARD");

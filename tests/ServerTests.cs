@@ -8,14 +8,6 @@ public class ServerTests : IDisposable {
     // No server is left behind for the next test, least of all one reporting a new version.
     public void Dispose() { Harness.StopServer(); }
 
-    // Another player registers and posts his lifetime coins, as his own game would.
-    private static void OtherPlayer(string guestName, int coins) {
-        string mobileId = Harness.Call("V1.8/get_unique_mobile_id_from_server.php");
-        Assert.Contains("Success", Harness.Call("V1.8/insert_unique_mobile_id_for_your_mobile.php?mobileId=" + mobileId + "&guestName=" + guestName));
-        string uniqueId = Harness.Call("V1.8/get_unique_id.php?mobileId=" + mobileId);
-        Harness.Call("V1.8/update_with3comp_score_on_server_asper_mobile_id.php?uniqueId=" + uniqueId + "&totalCoins=" + coins + "&totalStarValue=1&totalGamePlayed=1");
-    }
-
     [Fact]
     public void StartRegistersAndHeaderShowsGuestName() {
         Harness.StartServer();
@@ -34,10 +26,10 @@ public class ServerTests : IDisposable {
         Harness.StartServer();
         Harness.Start();
         Assert.DoesNotContain("Guest_", Harness.RunUntil("never", 1f));
-        OtherPlayer("Guest_11111", 700);
-        OtherPlayer("Guest_22222", 3000);
-        OtherPlayer("Guest_33333", 1500);
-        OtherPlayer("Guest_44444", 200);
+        Harness.OtherPlayer("Guest_11111", 700);
+        Harness.OtherPlayer("Guest_22222", 3000);
+        Harness.OtherPlayer("Guest_33333", 1500);
+        Harness.OtherPlayer("Guest_44444", 200);
         string screen = Harness.Start();
         screen = Harness.RunUntil("Guest_11111");
         Assert.Matches("Guest_22222[^G]*3000[^G]*Guest_33333[^G]*1500[^G]*Guest_11111[^G]*700", screen.Replace("\n", " "));
