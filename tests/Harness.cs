@@ -17,22 +17,26 @@ public static class Harness {
 
     /// <summary>Starts the stand-in game server on a free loopback port and points GAME_SERVER at it.</summary>
     public static void StartServer(params string[] args) {
-        StopServer();
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
-        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
-        start.ArgumentList.Add("--url");
-        start.ArgumentList.Add(url + "/");
-        foreach (string arg in args) start.ArgumentList.Add(arg);
-        server = Process.Start(start);
         AppDomain.CurrentDomain.ProcessExit += (s, e) => StopServer();
-        Environment.SetEnvironmentVariable("GAME_SERVER", url);
-        for (int i = 0; Call("Common/check_if_server_is_reachable.php") != "UP"; i++) {
-            Assert.True(i < 300, "the stand-in server did not start");
-            Thread.Sleep(100);
+        for (int attempt = 1; ; attempt++) {
+            StopServer();
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
+            start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
+            start.ArgumentList.Add("--url");
+            start.ArgumentList.Add(url + "/");
+            foreach (string arg in args) start.ArgumentList.Add(arg);
+            server = Process.Start(start);
+            Environment.SetEnvironmentVariable("GAME_SERVER", url);
+            // A port taken meanwhile ends the server at once: another one is tried.
+            for (int i = 0; i < 150 && !server.HasExited; i++) {
+                if (Call("Common/check_if_server_is_reachable.php") == "UP") return;
+                Thread.Sleep(100);
+            }
+            Assert.True(attempt < 3, "the stand-in server did not start: " + (server.HasExited ? server.StandardError.ReadToEnd() : "no answer"));
         }
     }
 
