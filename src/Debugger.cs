@@ -63,7 +63,7 @@ public class Debugger {
         // Frame 1 is the direct caller of Log, not Log itself. Moving this into a helper method
         // would shift the frame by one.
         System.Diagnostics.StackFrame stack = new System.Diagnostics.StackFrame (1, true);
-        string sFile = stack.GetFileName ();
+        string sFile = stack.GetFileName () ?? ("Scripts/" + stack.GetMethod ().DeclaringType.Name + ".cs");
         // Paths are split on '/' only, so a path that uses '\' separators yields a single element,
         // and the whole path minus its extension becomes the class name.
         string[] arr = sFile.Split ('/');
@@ -144,7 +144,7 @@ public class Debugger {
         }
 		
         System.Diagnostics.StackFrame stack = new System.Diagnostics.StackFrame (1, true);
-        string sFile = stack.GetFileName ();
+        string sFile = stack.GetFileName () ?? ("Scripts/" + stack.GetMethod ().DeclaringType.Name + ".cs");
         string[] arr = sFile.Split ('/');
 
         String name = arr [arr.Length - 1];
