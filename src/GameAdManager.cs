@@ -44,7 +44,11 @@ public class GameAdManager : MonoBehaviour
 
         //Banner
         adRequestBanner = new AdRequest.Builder().Build();
+#if UNITY_IOS
+        bannerViewBanner = new BannerView(banner_ios, AdSize.SmartBanner, AdPosition.Bottom);
+#else
         bannerViewBanner = new BannerView(banner, AdSize.SmartBanner, AdPosition.Bottom);
+#endif
         bannerViewBanner.LoadAd(adRequestBanner);
         // The banner loads while hidden, so ShowBannerAd displays one that is already fetched.
         bannerViewBanner.Hide();
@@ -83,7 +87,11 @@ public class GameAdManager : MonoBehaviour
 
         adRequestInterstitialImage = new AdRequest.Builder().Build();
         // A fresh InterstitialAd is built for each load because each one is shown once.
+#if UNITY_IOS
+        interstitialAdImage = new InterstitialAd(inter_image_ios);
+#else
         interstitialAdImage = new InterstitialAd(inter_image);
+#endif
         interstitialAdImage.OnAdClosed += InterstitialAdImage_OnAdClosed;
         
         interstitialAdImage.LoadAd(adRequestInterstitialImage);
@@ -92,7 +100,13 @@ public class GameAdManager : MonoBehaviour
     {
         Debugger.Log(string.Empty);
 
-        interstitialAdImage.Show();
+        if (interstitialAdImage.IsLoaded())
+            interstitialAdImage.Show();
+        else
+        {
+            interstitialAdImage.Destroy();
+            LoadInterstitialAdImage();
+        }
     }
     #endregion
     #region BannerAd
@@ -116,7 +130,11 @@ public class GameAdManager : MonoBehaviour
 
         adRequestReward = new AdRequest.Builder().Build();
         rewardBasedVideoAd = RewardBasedVideoAd.Instance;
+#if UNITY_IOS
+        rewardBasedVideoAd.LoadAd(adRequestReward, reward_video_ios);
+#else
         rewardBasedVideoAd.LoadAd(adRequestReward, reward_video);
+#endif
     }
     public void ShowRewardBasedVideoAd(string callerClassName)
     {

@@ -45,6 +45,8 @@ namespace GoogleMobileAds.Api
         public InterstitialAd(string adUnitId) { }
         public event EventHandler<EventArgs> OnAdClosed;
         public void LoadAd(AdRequest request) { loaded = true; }
+        public bool IsLoaded() { return loaded; }
+        public void Destroy() { loaded = false; }
 
         // Each advert is shown once; an unloaded one shows nothing.
         public void Show()
