@@ -210,8 +210,8 @@ public class GameMemoryManager : MonoBehaviour
     gameMemoryVar.setCallerClassName(this.callerClassName);
     GameMemoryCallbackVar gameMemoryCallbackVar = new GameMemoryCallbackVar();
     gameMemoryCallbackVar.setReturnCallMethod(this.returnCallMethod);
-    gameMemoryCallbackVar.setIsSuccess(true);
-    gameMemoryCallbackVar.setIsTimeout(false);
+    gameMemoryCallbackVar.setIsSuccess(this.isSuccess);
+    gameMemoryCallbackVar.setIsTimeout(this.isTimeout);
     gameMemoryCallbackVar.setNewMemoryValue(this.newMemoryValue_WaitForAMemoryValueChange);
     this.CallbackCallerClass(gameMemoryVar, gameMemoryCallbackVar);
   }
@@ -249,8 +249,8 @@ public class GameMemoryManager : MonoBehaviour
     gameMemoryVar.setCallerClassName(this.callerClassName);
     GameMemoryCallbackVar gameMemoryCallbackVar = new GameMemoryCallbackVar();
     gameMemoryCallbackVar.setReturnCallMethod(this.returnCallMethod);
-    gameMemoryCallbackVar.setIsSuccess(true);
-    gameMemoryCallbackVar.setIsTimeout(false);
+    gameMemoryCallbackVar.setIsSuccess(this.isSuccess);
+    gameMemoryCallbackVar.setIsTimeout(this.isTimeout);
     this.CallbackCallerClass(gameMemoryVar, gameMemoryCallbackVar);
   }
 
@@ -289,8 +289,8 @@ public class GameMemoryManager : MonoBehaviour
     gameMemoryVar.setCallerClassName(this.callerClassName);
     GameMemoryCallbackVar gameMemoryCallbackVar = new GameMemoryCallbackVar();
     gameMemoryCallbackVar.setReturnCallMethod(this.returnCallMethod);
-    gameMemoryCallbackVar.setIsSuccess(true);
-    gameMemoryCallbackVar.setIsTimeout(false);
+    gameMemoryCallbackVar.setIsSuccess(this.isSuccess);
+    gameMemoryCallbackVar.setIsTimeout(this.isTimeout);
     this.CallbackCallerClass(gameMemoryVar, gameMemoryCallbackVar);
   }
 
