@@ -311,8 +311,8 @@ public class GameMemoryManager2 : MonoBehaviour
     }
 
     /// <summary>
-    /// The flags are fixed at success true and timeout false, whether the wait ended on a change or
-    /// on timeout. On timeout the new value is still empty.
+    /// The flags report whether the wait ended on a change or on timeout. On timeout the new value
+    /// is still empty.
     /// </summary>
     private void CallbackCallerClass_WaitForAMemoryValueChange()
     {
@@ -321,8 +321,8 @@ public class GameMemoryManager2 : MonoBehaviour
         gmv.setCallerClassName(callerClassName);
         GameMemoryCallbackVar gmcv = new GameMemoryCallbackVar();
         gmcv.setReturnCallMethod(returnCallMethod);
-        gmcv.setIsSuccess(true);
-        gmcv.setIsTimeout(false);
+        gmcv.setIsSuccess(isSuccess);
+        gmcv.setIsTimeout(isTimeout);
         gmcv.setNewMemoryValue(newMemoryValue_WaitForAMemoryValueChange);
         CallbackCallerClass(gmv, gmcv);
     }
@@ -361,7 +361,7 @@ public class GameMemoryManager2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Also reports success whether the wait ended on a match or on timeout.
+    /// Reports whether the wait ended on a match or on timeout.
     /// </summary>
     private void CallbackCallerClass_WaitForAMemoryValue()
     {
@@ -370,8 +370,8 @@ public class GameMemoryManager2 : MonoBehaviour
         gmv.setCallerClassName(callerClassName);
         GameMemoryCallbackVar gmcv = new GameMemoryCallbackVar();
         gmcv.setReturnCallMethod(returnCallMethod);
-        gmcv.setIsSuccess(true);
-        gmcv.setIsTimeout(false);
+        gmcv.setIsSuccess(isSuccess);
+        gmcv.setIsTimeout(isTimeout);
         CallbackCallerClass(gmv, gmcv);
     }
 
@@ -419,8 +419,8 @@ public class GameMemoryManager2 : MonoBehaviour
         gmv.setCallerClassName(callerClassName);
         GameMemoryCallbackVar gmcv = new GameMemoryCallbackVar();
         gmcv.setReturnCallMethod(returnCallMethod);
-        gmcv.setIsSuccess(true);
-        gmcv.setIsTimeout(false);
+        gmcv.setIsSuccess(isSuccess);
+        gmcv.setIsTimeout(isTimeout);
         CallbackCallerClass(gmv, gmcv);
     }
 
