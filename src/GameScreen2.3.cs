@@ -419,7 +419,7 @@ public partial class GameScreen2 : MonoBehaviour
 			{
 				for (int i = 0; i < 52;i++) 
 				{
-					allCardsBack[i]=commonMethods.CreateImageAtLocWithRotation (panelObject.transform, "Card/Back", -180, 35, 80, 116,90);
+					allCardsBack[i]=commonMethods.CreateImageAtLocWithRotation (panelObject.transform, "Card/Back", 0, -28, 80, 116,90);
 					allCardsBack [i].SetActive (true);
 				}
 			}
@@ -427,7 +427,7 @@ public partial class GameScreen2 : MonoBehaviour
 			{
 				for (int i = 0; i < 52;i++) 
 				{
-					allCardsBack[i]=commonMethods.CreateImageAtLocWithRotation (panelObject.transform, "Card/Back", 0, -28, 80, 116,90);
+					allCardsBack[i]=commonMethods.CreateImageAtLocWithRotation (panelObject.transform, "Card/Back", 180, 35, 80, 116,90);
 					allCardsBack [i].SetActive (true);
 				}
 			}
