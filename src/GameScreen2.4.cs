@@ -204,10 +204,9 @@ public partial class GameScreen2 : MonoBehaviour {
         {
             Debug.Log(" www.text - " + www.text);
 
-            // The failure codes are matched anywhere in the text, not only in the first field, so
-            // a payload with any field equal to -1, -2 or -3 followed by a comma also takes this
-            // branch and leaves activeGame untouched.
-            if (www.text.Contains("-1,") || www.text.Contains("-2,") || www.text.Contains("-3,"))
+            // The failure codes are matched only in the first field, so other fields equal to -1,
+            // -2 or -3 do not take this branch.
+            if (www.text.TrimStart().StartsWith("-1,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-2,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-3,", StringComparison.Ordinal))
             {
                 Debug.Log("Fetch Active Game data from server and update ActiveGame data structure: FAILED");
             }
