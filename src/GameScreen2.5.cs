@@ -143,8 +143,8 @@ public partial class GameScreen2 : MonoBehaviour
                 }
                 // Only the fourth player gets this rule, since all three earlier cards are then
                 // known. A card counts once per earlier play. It counts when it is higher in the
-                // led suit, or, for an earlier play outside the band, only when chance3Id is also
-                // outside the band. It is chosen when the count reaches 3.
+                // led suit, or when that earlier play is outside the band. It is chosen when the
+                // count reaches 3.
                 if (selectedCardIndex == -1 && chanceNo == 4)
                 {
                     int count = 0;
@@ -160,9 +160,9 @@ public partial class GameScreen2 : MonoBehaviour
                                 if (playerCardSetId[i] >= 0 && playerCardSetId[i] < 13)
                                 {
                                     if (chance1Id >= 0 && chance1Id < 13 && playerCardSetId[i] > chance1Id) { count++; }
-                                    else if (chance3Id < 0 || chance3Id >= 13) { count++; }
+                                    else if (chance1Id < 0 || chance1Id >= 13) { count++; }
                                     if (chance2Id >= 0 && chance2Id < 13 && playerCardSetId[i] > chance2Id) { count++; }
-                                    else if (chance3Id < 0 || chance3Id >= 13) { count++; }
+                                    else if (chance2Id < 0 || chance2Id >= 13) { count++; }
                                     if (chance3Id >= 0 && chance3Id < 13 && playerCardSetId[i] > chance3Id) { count++; }
                                     else if (chance3Id < 0 || chance3Id >= 13) { count++; }
                                 }
@@ -183,9 +183,9 @@ public partial class GameScreen2 : MonoBehaviour
                                 if (playerCardSetId[i] >= 13 && playerCardSetId[i] < 26)
                                 {
                                     if (chance1Id >= 13 && chance1Id < 26 && playerCardSetId[i] > chance1Id) { count++; }
-                                    else if (chance3Id < 13 || chance3Id >= 26) { count++; }
+                                    else if (chance1Id < 13 || chance1Id >= 26) { count++; }
                                     if (chance2Id >= 13 && chance2Id < 26 && playerCardSetId[i] > chance2Id) { count++; }
-                                    else if (chance3Id < 13 || chance3Id >= 26) { count++; }
+                                    else if (chance2Id < 13 || chance2Id >= 26) { count++; }
                                     if (chance3Id >= 13 && chance3Id < 26 && playerCardSetId[i] > chance3Id) { count++; }
                                     else if (chance3Id < 13 || chance3Id >= 26) { count++; }
                                 }
@@ -206,9 +206,9 @@ public partial class GameScreen2 : MonoBehaviour
                                 if (playerCardSetId[i] >= 26 && playerCardSetId[i] < 39)
                                 {
                                     if (chance1Id >= 26 && chance1Id < 39 && playerCardSetId[i] > chance1Id) { count++; }
-                                    else if (chance3Id < 26 || chance3Id >= 39) { count++; }
+                                    else if (chance1Id < 26 || chance1Id >= 39) { count++; }
                                     if (chance2Id >= 26 && chance2Id < 39 && playerCardSetId[i] > chance2Id) { count++; }
-                                    else if (chance3Id < 26 || chance3Id >= 39) { count++; }
+                                    else if (chance2Id < 26 || chance2Id >= 39) { count++; }
                                     if (chance3Id >= 26 && chance3Id < 39 && playerCardSetId[i] > chance3Id) { count++; }
                                     else if (chance3Id < 26 || chance3Id >= 39) { count++; }
                                 }
@@ -229,9 +229,9 @@ public partial class GameScreen2 : MonoBehaviour
                                 if (playerCardSetId[i] >= 39 && playerCardSetId[i] < 52)
                                 {
                                     if (chance1Id >= 39 && chance1Id < 52 && playerCardSetId[i] > chance1Id) { count++; }
-                                    else if (chance3Id < 39 || chance3Id >= 52) { count++; }
+                                    else if (chance1Id < 39 || chance1Id >= 52) { count++; }
                                     if (chance2Id >= 39 && chance2Id < 52 && playerCardSetId[i] > chance2Id) { count++; }
-                                    else if (chance3Id < 39 || chance3Id >= 52) { count++; }
+                                    else if (chance2Id < 39 || chance2Id >= 52) { count++; }
                                     if (chance3Id >= 39 && chance3Id < 52 && playerCardSetId[i] > chance3Id) { count++; }
                                     else if (chance3Id < 39 || chance3Id >= 52) { count++; }
                                 }
@@ -410,6 +410,10 @@ public partial class GameScreen2 : MonoBehaviour
                         }
                     }
                 }
+                // A suit that is not held never counts as the minimum.
+                if (diamondCount == 0) { diamondCount = int.MaxValue; }
+                if (clubCount == 0) { clubCount = int.MaxValue; }
+                if (heartCount == 0) { heartCount = int.MaxValue; }
                 // If every count is zero, the diamond loop runs and finds nothing. The index stays
                 // -1 and the "any card" step below takes over.
                 if (diamondCount <= clubCount && diamondCount <= heartCount)
