@@ -683,8 +683,16 @@ public partial class GameScreen2 : MonoBehaviour
 			yield return null;  // wait for a frame
 		}
 		
-		// Only the exact reply "db_updated" moves play on. An error or any other reply ends here,
-		// and the bid popup has already been closed by OnBidButtonOk.
+		// Only the exact reply "db_updated" moves play on. An error or any other reply for player 1
+		// reopens the bid popup, which OnBidButtonOk had closed, so the bid can be sent again.
+		if(playerNo == 1 && !(string.IsNullOrEmpty(getXMLData.error) && getXMLData.text.Trim().Equals("db_updated")))
+		{
+			selectBidNumber.SetActive(true);
+			panelObjectForPopupBkg.SetActive(true);
+			isPopupVisible = true;
+			makeABidPopup.SetActive(true);
+		}
+		
 		if(string.IsNullOrEmpty(getXMLData.error))
 		{
 			Debug.Log(" www.text - " +  getXMLData.text);
