@@ -81,13 +81,12 @@ public class GameScreen3 : GameScreen
         {
             Debug.Log(" www.text - " + www.text);
 
-            // The reply counts as a failure if "-1,", "-2," or "-3," appears anywhere in the text,
-            // not only as the first field. So any field ending in -1, -2 or -3 followed by a comma
-            // also sends it down this branch.
-            if (www.text.Contains("-1,") || www.text.Contains("-2,") || www.text.Contains("-3,"))
+            // The reply counts as a failure if its first field is -1, -2 or -3. Later fields
+            // holding those values do not send it down this branch.
+            if (www.text.TrimStart().StartsWith("-1,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-2,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-3,", StringComparison.Ordinal))
             {
                 Debug.Log("Fetch Active Game data from server and update ActiveGame data structure: FAILED");
-            } // END for if 'www.text.Contains("-1,")
+            } // END for if 'www.text.TrimStart().StartsWith("-1,")
             else
             {
                 // The reply is one flat comma-separated record of 153 fields, read strictly by
