@@ -232,7 +232,7 @@ public partial class GameScreen4 : MonoBehaviour
             {
                 for (int cardNumber = 0; cardNumber < 52; cardNumber++)
                 {
-                    allCardsBack[cardNumber] = commonMethods.CreateImageAtLocWithRotation(panelObject.transform, "Card/Back", -180, 35, 80, 116, 90);
+                    allCardsBack[cardNumber] = commonMethods.CreateImageAtLocWithRotation(panelObject.transform, "Card/Back", 0, -28, 80, 116, 90);
                     allCardsBack[cardNumber].SetActive(true);
                 }
             }
@@ -240,7 +240,7 @@ public partial class GameScreen4 : MonoBehaviour
             {
                 for (int cardNumber = 0; cardNumber < 52; cardNumber++)
                 {
-                    allCardsBack[cardNumber] = commonMethods.CreateImageAtLocWithRotation(panelObject.transform, "Card/Back", 0, -28, 80, 116, 90);
+                    allCardsBack[cardNumber] = commonMethods.CreateImageAtLocWithRotation(panelObject.transform, "Card/Back", 180, 35, 80, 116, 90);
                     allCardsBack[cardNumber].SetActive(true);
                 }
             }
