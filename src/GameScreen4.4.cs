@@ -198,11 +198,11 @@ public partial class GameScreen4 : MonoBehaviour
         makeABidPopup.SetActive(false);
         ScoreBoardDBVsOnePlayer.setPlayer1BidVsOnePlayer(bidNumber);
 
-        if (ScoreBoardDBVsComputer.getRoundNumberVsComputer() == 0) { for (int j = 0; j < 13; j++) { player1CardSetMovable[j] = true; } }
-        else if(ScoreBoardDBVsComputer.getRoundNumberVsComputer() == 1) { }
-        else if (ScoreBoardDBVsComputer.getRoundNumberVsComputer() == 2) { }
-        else if (ScoreBoardDBVsComputer.getRoundNumberVsComputer() == 3) { }
-        else if (ScoreBoardDBVsComputer.getRoundNumberVsComputer() == 4) { for (int j = 0; j < 13; j++) { player1CardSetMovable[j] = true; } }
+        if (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 0) { for (int j = 0; j < 13; j++) { player1CardSetMovable[j] = true; } }
+        else if(ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 1) { }
+        else if (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 2) { }
+        else if (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 3) { }
+        else if (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() == 4) { for (int j = 0; j < 13; j++) { player1CardSetMovable[j] = true; } }
         updateBidValueOnTheServer(ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer(), ScoreBoardDBVsOnePlayer.getPlayer1BidVsOnePlayer());
 
         if (ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer() == 1)
