@@ -247,8 +247,8 @@ public partial class GameScreen4 : MonoBehaviour
             }
             isMovementOn = true;
             movePlayer3PlayedCardOnTable = true;
-            // The turn count is set to 1 here rather than incremented.
-            ScoreBoardDBVsOnePlayer.setTurnNumberPlayedVsOnePlayer(1);
+            // The turn count is incremented here.
+            ScoreBoardDBVsOnePlayer.setTurnNumberPlayedVsOnePlayer(ScoreBoardDBVsOnePlayer.getTurnNumberPlayedVsOnePlayer() + 1);
             StopAllTimers();
         }
         else
@@ -367,8 +367,7 @@ public partial class GameScreen4 : MonoBehaviour
             }
             isMovementOn = true;
             movePlayer4PlayedCardOnTable = true;
-            // The turn count is incremented here, unlike the P3 callback above, which sets it to
-            // 1.
+            // The turn count is incremented here, as in the P3 callback above.
             ScoreBoardDBVsOnePlayer.setTurnNumberPlayedVsOnePlayer(ScoreBoardDBVsOnePlayer.getTurnNumberPlayedVsOnePlayer() + 1);
             StopTimerForP4();
         }
