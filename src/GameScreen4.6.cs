@@ -746,7 +746,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 0 || chance3Id >= 13)
+                                    else if (chance1Id < 0 || chance1Id >= 13)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -754,7 +754,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 0 || chance3Id >= 13)
+                                    else if (chance2Id < 0 || chance2Id >= 13)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -789,7 +789,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 13 || chance3Id >= 26)
+                                    else if (chance1Id < 13 || chance1Id >= 26)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -797,7 +797,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 13 || chance3Id >= 26)
+                                    else if (chance2Id < 13 || chance2Id >= 26)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -832,7 +832,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 26 || chance3Id >= 39)
+                                    else if (chance1Id < 26 || chance1Id >= 39)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -840,7 +840,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 26 || chance3Id >= 39)
+                                    else if (chance2Id < 26 || chance2Id >= 39)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -875,7 +875,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 39 || chance3Id >= 52)
+                                    else if (chance1Id < 39 || chance1Id >= 52)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
@@ -883,7 +883,7 @@ public partial class GameScreen4 : MonoBehaviour
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
-                                    else if (chance3Id < 39 || chance3Id >= 52)
+                                    else if (chance2Id < 39 || chance2Id >= 52)
                                     {
                                         countOfPlayedCardsLessThanMine++;
                                     }
