@@ -2803,8 +2803,7 @@ public class Leaderboard : MonoBehaviour
         isPopupDisplayed = false;
         FBManager.Instance.Login();
 
-        fLogin.SetActive(false);
-        fLogout.SetActive(true);
+        panelObjectForPopupBkg.SetActive(false);
         facebookLoginConfirmObject.SetActive(false);
     }
 
@@ -2872,6 +2871,9 @@ public class Leaderboard : MonoBehaviour
 
         StartCoroutine(WWW_updateFacebookLoginOnServer());
         panelObjectForPopupBkg.SetActive(false);
+
+        fLogin.SetActive(false);
+        fLogout.SetActive(true);
     }
 
     private IEnumerator WWW_updateFacebookLoginOnServer()

@@ -190,8 +190,10 @@ public class LeaderboardTests {
     public void FacebookLoginWithNoUserIsCancelled() {
         Open(Three);
         Do("Login");
-        Do("Ok");
-        string screen = Do("My Profile");
+        string screen = Do("Ok");
+        Assert.Contains("] Login", screen);
+        Assert.DoesNotContain("] Logout", screen);
+        screen = Do("My Profile");
         Assert.False(FBManager.isLoggedInFB);
         Assert.StartsWith("N,,", Profile());
         Assert.NotEqual("Y", PlayerPrefs.GetString("is_facebook_logged_in"));
