@@ -2147,12 +2147,12 @@ public class GameScreen1 : MonoBehaviour
 								{
 									if(chance1Id>=0 && chance1Id<13 && playerCardSetId[i]>chance1Id)
 										compare++;
-									else if(chance3Id<0 || chance3Id>=13)
+									else if(chance1Id<0 || chance1Id>=13)
 										compare++;
 									
 									if(chance2Id>=0 && chance2Id<13 && playerCardSetId[i]>chance2Id)
 										compare++;
-									else if(chance3Id<0 || chance3Id>=13)
+									else if(chance2Id<0 || chance2Id>=13)
 										compare++;
 
 									if(chance3Id>=0 && chance3Id<13 && playerCardSetId[i]>chance3Id)
@@ -2181,12 +2181,12 @@ public class GameScreen1 : MonoBehaviour
 								{
 									if(chance1Id>=13 && chance1Id<26 && playerCardSetId[i]>chance1Id)
 										compare++;
-									else if(chance3Id<13 || chance3Id>=26)
+									else if(chance1Id<13 || chance1Id>=26)
 										compare++;
 									
 									if(chance2Id>=13 && chance2Id<26 && playerCardSetId[i]>chance2Id)
 										compare++;
-									else if(chance3Id<13 || chance3Id>=26)
+									else if(chance2Id<13 || chance2Id>=26)
 										compare++;
 									
 									if(chance3Id>=13 && chance3Id<26 && playerCardSetId[i]>chance3Id)
@@ -2215,12 +2215,12 @@ public class GameScreen1 : MonoBehaviour
 								{
 									if(chance1Id>=26 && chance1Id<39 && playerCardSetId[i]>chance1Id)
 										compare++;
-									else if(chance3Id<26 || chance3Id>=39)
+									else if(chance1Id<26 || chance1Id>=39)
 										compare++;
 									
 									if(chance2Id>=26 && chance2Id<39 && playerCardSetId[i]>chance2Id)
 										compare++;
-									else if(chance3Id<26 || chance3Id>=39)
+									else if(chance2Id<26 || chance2Id>=39)
 										compare++;
 									
 									if(chance3Id>=26 && chance3Id<39 && playerCardSetId[i]>chance3Id)
@@ -2249,12 +2249,12 @@ public class GameScreen1 : MonoBehaviour
 								{
 									if(chance1Id>=39 && chance1Id<52 && playerCardSetId[i]>chance1Id)
 										compare++;
-									else if(chance3Id<39 || chance3Id>=52)
+									else if(chance1Id<39 || chance1Id>=52)
 										compare++;
 									
 									if(chance2Id>=39 && chance2Id<52 && playerCardSetId[i]>chance2Id)
 										compare++;
-									else if(chance3Id<39 || chance3Id>=52)
+									else if(chance2Id<39 || chance2Id>=52)
 										compare++;
 									
 									if(chance3Id>=39 && chance3Id<52 && playerCardSetId[i]>chance3Id)
@@ -2441,6 +2441,13 @@ public class GameScreen1 : MonoBehaviour
 							diamondCount++;
 					}
 				}
+				// A suit that is not held never counts as the shortest.
+				if(heartCount==0)
+					heartCount=int.MaxValue;
+				if(clubCount==0)
+					clubCount=int.MaxValue;
+				if(diamondCount==0)
+					diamondCount=int.MaxValue;
 
 				if(heartCount <= clubCount && heartCount <= diamondCount)
 				{

@@ -66,6 +66,20 @@ public class GameScreen1Tests {
     }
 
     [Fact]
+    public void ComputerWinsAsFourthOnlyOverEveryLedSuitCardAndLeadsFromShortestHeldSuit() {
+        Harness.Start();
+        System.Func<int, bool[]> firstVisible = n => Enumerable.Range(0, 13).Select(i => i < n).ToArray();
+        foreach (var (field, value) in new[] { ("suiteId", 2), ("chance1CardId", 19), ("chance2CardId", 13), ("chance3CardId", 29) })
+            typeof(GameScreen1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(GameScreen1.Instance, value);
+        // H8, H2 and C5 on the table: H5 does not beat H8, H9 does.
+        int[] hand = { 16, 20, 26, 27, 28, 29, 30, 31, 32, 33, 34, 35, 36 };
+        Assert.Equal(1, Call("whichCardToPlay", hand, firstVisible(2), 4, 19, 13, 29, "West"));
+        // Leading with no hearts: the clubs (two) before the diamonds (three), not a spade.
+        hand = new[] { 0, 1, 26, 27, 39, 40, 41, 42, 43, 44, 45, 46, 47 };
+        Assert.Equal(2, Call("whichCardToPlay", hand, firstVisible(7), 1, -1, -1, -1, "West"));
+    }
+
+    [Fact]
     public void RoundScoreMetOverAndMissed() {
         Harness.Start();
         ScoreBoardDBVsComputer.resetValues();
