@@ -1105,8 +1105,10 @@ public partial class GameScreen4 : MonoBehaviour
 
 
                 // When counts are tied, the earlier block wins (13-25 before 26-38 before 39-51).
-                // A block with a count of zero still passes its test but finds no card, which
-                // leaves the choice to "Play any card~".
+                // A block that is not held never counts as the shortest.
+                if (playerSuiteCardCountH1 == 0) { playerSuiteCardCountH1 = int.MaxValue; }
+                if (playerSuiteCardCountH2 == 0) { playerSuiteCardCountH2 = int.MaxValue; }
+                if (playerSuiteCardCountH3 == 0) { playerSuiteCardCountH3 = int.MaxValue; }
                 if (playerSuiteCardCountH1 <= playerSuiteCardCountH2 && playerSuiteCardCountH1 <= playerSuiteCardCountH3)
                 {
                     //Remove the h1 suite cards first
