@@ -83,10 +83,9 @@ public partial class GameScreen4 : MonoBehaviour
         // other CreateGameScreenPanel overload is left on screen.
         if (string.IsNullOrEmpty(www.error))
         {
-            // A reply containing "-1,", "-2," or "-3," anywhere counts as a failure; the text is
-            // not parsed and the loading overlay stays up, since nothing here retries or removes
-            // it.
-            if ((www.text.Contains("-1,") == true) || (www.text.Contains("-2,") == true) || (www.text.Contains("-3,") == true))
+            // A reply whose first field is -1, -2 or -3 counts as a failure; the text is not
+            // parsed and the loading overlay stays up, since nothing here retries or removes it.
+            if (www.text.TrimStart().StartsWith("-1,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-2,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-3,", StringComparison.Ordinal))
             {
                 Debugger.Log("Fetch Active Game data from server and update ActiveGame data structure: FAILED");
             }
