@@ -424,6 +424,14 @@ public partial class GameScreen4 : MonoBehaviour
                 }
             }
         }
+        // An error or any other reply for this device's own bid opens the bid popup again, which
+        // OnBidButtonOk had closed, so the bid can be sent again; seat 2's bid waits for it.
+        else if (playerNo == ScoreBoardDBVsOnePlayer.getPlayerNumberVsOnePlayer())
+        {
+            CancelInvoke("UpdateBidForP2OnServer");
+            isPopupVisible = true;
+            panelObjectForPopupBkg.SetActive(true); isMovementOn = true; startBidBoxAnimation = true;
+        }
     }
 
     public void getBidValueFromTheServer(int playerNo)

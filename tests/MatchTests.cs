@@ -61,6 +61,12 @@ public class MatchTests {
         foreach (int card in hands[0]) Assert.Contains("(Card/" + names[card / 13] + ranks[card % 13] + ")", screen);
         Harness.RunUntil("never", 1);
         Press("3 3");
+        // A bid the server never gets opens the bid box again, and the bid is sent again.
+        string server = Environment.GetEnvironmentVariable("GAME_SERVER");
+        Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:9");
+        Press("Ok");
+        Harness.RunUntil("never", 1);
+        Environment.SetEnvironmentVariable("GAME_SERVER", server);
         Press("Ok");
 
         // Bids go round in seat order; then seat 3 plays whenever its turn comes, following suit.

@@ -53,6 +53,10 @@ namespace UnityEngine {
             Player.Schedule(this, methodName, time);
         }
 
+        public void CancelInvoke(string methodName) {
+            Player.Unschedule(this, methodName);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine) {
             return Player.StartCoroutine(this, routine);
         }

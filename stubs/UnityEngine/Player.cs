@@ -58,6 +58,10 @@ namespace UnityEngine {
             invokes.Add((owner, method, time + delay));
         }
 
+        internal static void Unschedule(MonoBehaviour owner, string method) {
+            invokes.RemoveAll(due => due.owner == owner && due.method == method);
+        }
+
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine) {
             Coroutine c = new Coroutine { owner = owner, routine = routine };
             if (Advance(c)) coroutines.Add(c);
