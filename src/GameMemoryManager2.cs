@@ -31,11 +31,11 @@ public class GameMemoryManager2 : MonoBehaviour
     /// </summary>
     private string newMemoryValue_WaitForAMemoryValueChange;
 
-    private float timeoutValue = (float)0.0;
+    private float timeoutValue = 0.0f;
     private bool waitForMemoryValue = false;
     private bool waitForMemoryValueChange = false;
     private bool waitForTwoMemoryValues = false;
-    private float timerWaitForMemoryValue = (float)0.0;
+    private float timerWaitForMemoryValue = 0.0f;
     private bool isSuccess = false;
     private bool isTimeout = false;
     private bool isCallbackDone = false;
@@ -47,7 +47,7 @@ public class GameMemoryManager2 : MonoBehaviour
     private bool cooldownPeriodOfMultipleRequests = false;
     private bool cooldownPeriodOfMultipleRequestsMemChange = false;
     private bool cooldownPeriodOfMultipleRequests2Mem = false;
-    private float timerCooldownPeriodOfMultipleRequests = (float)0.0;
+    private float timerCooldownPeriodOfMultipleRequests = 0.0f;
 
     /// <summary>
     /// Set in Start, so it is null until this component's Start has run, and a later instance
@@ -60,8 +60,8 @@ public class GameMemoryManager2 : MonoBehaviour
     /// Poll interval and callback delay in seconds, measured as accumulated frame time. At 0.3, a
     /// 0.02 fixed step polls about every 15 steps.
     /// </summary>
-    private float WAIT_FOR_MEMORY_FREQUENCY = (float)0.3;
-    private float COOL_DOWN_PERIOD = (float)0.15;
+    private float WAIT_FOR_MEMORY_FREQUENCY = 0.3f;
+    private float COOL_DOWN_PERIOD = 0.15f;
 
     /// <summary>
     /// Reset clears any state the inspector might have left before the first wait is started.
@@ -89,7 +89,7 @@ public class GameMemoryManager2 : MonoBehaviour
 
         gameKey = string.Empty;
 
-        timeoutValue = (float)0.0;
+        timeoutValue = 0.0f;
 
         callerClassName = string.Empty;
         returnCallMethod = string.Empty;
@@ -99,7 +99,7 @@ public class GameMemoryManager2 : MonoBehaviour
         waitForMemoryValue = false;
         waitForMemoryValueChange = false;
         waitForTwoMemoryValues = false;
-        timerWaitForMemoryValue = (float)0.0;
+        timerWaitForMemoryValue = 0.0f;
         isSuccess = false;
         isTimeout = false;
         isCallbackDone = false;
@@ -107,7 +107,7 @@ public class GameMemoryManager2 : MonoBehaviour
         cooldownPeriodOfMultipleRequests = false;
         cooldownPeriodOfMultipleRequestsMemChange = false;
         cooldownPeriodOfMultipleRequests2Mem = false;
-        timerCooldownPeriodOfMultipleRequests = (float)0.0;
+        timerCooldownPeriodOfMultipleRequests = 0.0f;
         IS_WAITING = false;
     }
 
@@ -145,7 +145,7 @@ public class GameMemoryManager2 : MonoBehaviour
                     // match.
                     StartCoroutine(WWW_WaitForAMemoryValueChange()); 
                 }
-                timerWaitForMemoryValue = (float)0.0;
+                timerWaitForMemoryValue = 0.0f;
             }
         }
 
@@ -165,7 +165,7 @@ public class GameMemoryManager2 : MonoBehaviour
                     Debugger.Log(GetType().Name, "FixedUpdate", "cooldownPeriodOfMultipleRequestsMemChange calling CallbackCallerClass_WaitForAMemoryValueChange()");
                     CallbackCallerClass_WaitForAMemoryValueChange();
                 } 
-                timerCooldownPeriodOfMultipleRequests = (float)0.0;
+                timerCooldownPeriodOfMultipleRequests = 0.0f;
             }
         }
 
@@ -189,7 +189,7 @@ public class GameMemoryManager2 : MonoBehaviour
                 {
                     StartCoroutine(WWW_WaitForAMemoryValue()); 
                 }
-                timerWaitForMemoryValue = (float)0.0;
+                timerWaitForMemoryValue = 0.0f;
             }
         }
 
@@ -204,7 +204,7 @@ public class GameMemoryManager2 : MonoBehaviour
                     cooldownPeriodOfMultipleRequests = false;
                     CallbackCallerClass_WaitForAMemoryValue();
                 } 
-                timerCooldownPeriodOfMultipleRequests = (float)0.0;
+                timerCooldownPeriodOfMultipleRequests = 0.0f;
             }
         }
 
@@ -227,7 +227,7 @@ public class GameMemoryManager2 : MonoBehaviour
                 {
                     StartCoroutine(WWW_WaitForTwoMemoryValues());
                 }
-                timerWaitForMemoryValue = (float)0.0;
+                timerWaitForMemoryValue = 0.0f;
             }
         }
 
@@ -242,7 +242,7 @@ public class GameMemoryManager2 : MonoBehaviour
                     cooldownPeriodOfMultipleRequests2Mem = false;
                     CallbackCallerClass_WaitForTwoMemoryValues();
                 } 
-                timerCooldownPeriodOfMultipleRequests = (float)0.0;
+                timerCooldownPeriodOfMultipleRequests = 0.0f;
             }
         }
     }

@@ -146,7 +146,7 @@ public class Match2PlayersScreen : MonoBehaviour {
                 timerClockForMatching1 = 0;
             }
 
-            if (timerClockForMatching >= (float)1) {
+            if (timerClockForMatching >= 1f) {
                 countClockForMatching++;
                 Debug.Log("############ CLOCK TIMER: " + countClockForMatching + " ############");
 
