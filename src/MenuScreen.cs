@@ -879,8 +879,7 @@ public class MenuScreen : MonoBehaviour {
         }
         
         if (string.IsNullOrEmpty(www.error)){
-            string barray = (string) www.text;
-            StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(barray));
+            StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(www.text));
         }
     }
 

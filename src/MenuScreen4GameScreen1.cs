@@ -406,8 +406,7 @@ public class MenuScreen4GameScreen1 : MonoBehaviour
 
 		if (string.IsNullOrEmpty(www.error))
 		{
-			string mobile_id = ((object)www.text).ToString();
-			StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(mobile_id));
+			StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(www.text));
 		}
 	}
     private IEnumerator WWW_insertAndAssignUniqueMobileIdToYourMobile(string mobileId)

@@ -848,8 +848,7 @@ public class MenuScreenOld : MonoBehaviour
 		}
 		if (string.IsNullOrEmpty(www.error)) {
 			Debugger.Log("WWW_getUniqueMobileIdFromServer", "www.text - " + www.text);
-			string mobileId = www.text + string.Empty;
-			StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(mobileId));
+			StartCoroutine(WWW_insertAndAssignUniqueMobileIdToYourMobile(www.text));
 		}
 	}
 	
