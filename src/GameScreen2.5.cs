@@ -20,9 +20,9 @@ public partial class GameScreen2 : MonoBehaviour
         chance1Id = chance1CardId;
         chance2Id = chance2CardId;
         chance3Id = chance3CardId;
-        // String holds the name of the rule that made the choice. It is only read by the debug
-        // log.
-        string String = string.Empty;
+        // whichRuleApplied holds the name of the rule that made the choice. It is only read by the
+        // debug log.
+        string whichRuleApplied = string.Empty;
 
         if (BraraTix.Instance.isDebuggerOn) { Debug.Log("=>**********************************************************************************"); }
 
@@ -85,7 +85,7 @@ public partial class GameScreen2 : MonoBehaviour
                             // A: 12, 25, 38 and 51. One below is K, then Q, then J.
                             if ((suiteId == 1 && playerCardSetId[i] == 12) || (suiteId == 2 && playerCardSetId[i] == 25) || (suiteId == 3 && playerCardSetId[i] == 38) || (suiteId == 4 && playerCardSetId[i] == 51))
                             {
-                                selectedCardIndex = i; String = "Play A's if not killed"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play A's if not killed"; break;
                             }
                         }
                     }
@@ -104,7 +104,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 (suiteId == 3 && playerCardSetId[i] == 37 && ifCardAlreadyPlayed(38)) ||
                                 (suiteId == 4 && playerCardSetId[i] == 50 && ifCardAlreadyPlayed(51)))
                             {
-                                selectedCardIndex = i; String = "Play K's if not killed and if A's already played"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play K's if not killed and if A's already played"; break;
                             }
                         }
                     }
@@ -120,7 +120,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 (suiteId == 3 && playerCardSetId[i] == 36 && ifCardAlreadyPlayed(37) && ifCardAlreadyPlayed(38)) ||
                                 (suiteId == 4 && playerCardSetId[i] == 49 && ifCardAlreadyPlayed(50) && ifCardAlreadyPlayed(51)))
                             {
-                                selectedCardIndex = i; String = "Play Q's if not killed and if A's & K's are already played"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play Q's if not killed and if A's & K's are already played"; break;
                             }
                         }
                     }
@@ -136,7 +136,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 (suiteId == 3 && playerCardSetId[i] == 35 && ifCardAlreadyPlayed(36) && ifCardAlreadyPlayed(37) && ifCardAlreadyPlayed(38)) ||
                                 (suiteId == 4 && playerCardSetId[i] == 48 && ifCardAlreadyPlayed(49) && ifCardAlreadyPlayed(50) && ifCardAlreadyPlayed(51)))
                             {
-                                selectedCardIndex = i; String = "Play J's if not killed and if A's & K's & Q's are already played"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play J's if not killed and if A's & K's & Q's are already played"; break;
                             }
                         }
                     }
@@ -168,7 +168,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 }
                                 if (count == 3)
                                 {
-                                    selectedCardIndex = i; String = "Play maximum card if I am fourth player and if I am winning if not killed 1"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play maximum card if I am fourth player and if I am winning if not killed 1"; break;
                                 }
                             }
                         }
@@ -191,7 +191,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 }
                                 if (count == 3)
                                 {
-                                    selectedCardIndex = i; String = "Play maximum card if I am fourth player and if I am winning if not killed 2"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play maximum card if I am fourth player and if I am winning if not killed 2"; break;
                                 }
                             }
                         }
@@ -214,7 +214,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 }
                                 if (count == 3)
                                 {
-                                    selectedCardIndex = i; String = "Play maximum card if I am fourth player and if I am winning if not killed 3"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play maximum card if I am fourth player and if I am winning if not killed 3"; break;
                                 }
                             }
                         }
@@ -237,7 +237,7 @@ public partial class GameScreen2 : MonoBehaviour
                                 }
                                 if (count == 3)
                                 {
-                                    selectedCardIndex = i; String = "Play maximum card if I am fourth player and if I am winning if not killed 4"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play maximum card if I am fourth player and if I am winning if not killed 4"; break;
                                 }
                             }
                         }
@@ -256,7 +256,7 @@ public partial class GameScreen2 : MonoBehaviour
                             {
                                 if (playerCardSetId[i] >= 0 && playerCardSetId[i] < 13)
                                 {
-                                    selectedCardIndex = i; String = "Play smallest card of same suite"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play smallest card of same suite"; break;
                                 }
                             }
                         }
@@ -269,7 +269,7 @@ public partial class GameScreen2 : MonoBehaviour
                             {
                                 if (playerCardSetId[i] >= 13 && playerCardSetId[i] < 26)
                                 {
-                                    selectedCardIndex = i; String = "Play smallest card of same suite"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play smallest card of same suite"; break;
                                 }
                             }
                         }
@@ -282,7 +282,7 @@ public partial class GameScreen2 : MonoBehaviour
                             {
                                 if (playerCardSetId[i] >= 26 && playerCardSetId[i] < 39)
                                 {
-                                    selectedCardIndex = i; String = "Play smallest card of same suite"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play smallest card of same suite"; break;
                                 }
                             }
                         }
@@ -295,7 +295,7 @@ public partial class GameScreen2 : MonoBehaviour
                             {
                                 if (playerCardSetId[i] >= 39 && player2CardSetId[i] < 52)
                                 {
-                                    selectedCardIndex = i; String = "Play smallest card of same suite"; break;
+                                    selectedCardIndex = i; whichRuleApplied = "Play smallest card of same suite"; break;
                                 }
                             }
                         }
@@ -314,7 +314,7 @@ public partial class GameScreen2 : MonoBehaviour
                         {
                             if (playerCardSetId[i] >= 0 && playerCardSetId[i] < 13)
                             {
-                                selectedCardIndex = i; String = "Kill the hand with minimum color"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Kill the hand with minimum color"; break;
                             }
                         }
                     }
@@ -330,7 +330,7 @@ public partial class GameScreen2 : MonoBehaviour
                         {
                             if (playerCardSetId[i] >= 0 && playerCardSetId[i] < 13 && playerCardSetId[i] > winningValue)
                             {
-                                selectedCardIndex = i; String = "Kill the hand with with comparatively large color"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Kill the hand with with comparatively large color"; break;
                             }
                         }
                     }
@@ -350,7 +350,7 @@ public partial class GameScreen2 : MonoBehaviour
                     {
                         if ((playerCardSetId[i] == 12 || playerCardSetId[i] == 25 || playerCardSetId[i] == 38 || playerCardSetId[i] == 51))
                         {
-                            selectedCardIndex = i; String = "Play A's if possible (Play Spade first)"; break;
+                            selectedCardIndex = i; whichRuleApplied = "Play A's if possible (Play Spade first)"; break;
                         }
                     }
                 }
@@ -366,7 +366,7 @@ public partial class GameScreen2 : MonoBehaviour
                             (playerCardSetId[i] == 37 && ifCardAlreadyPlayed(38)) ||
                             (playerCardSetId[i] == 50 && ifCardAlreadyPlayed(51)))
                         {
-                            selectedCardIndex = i; String = "Play K's if A is already played (Play Spade first)"; break;
+                            selectedCardIndex = i; whichRuleApplied = "Play K's if A is already played (Play Spade first)"; break;
                         }
                     }
                 }
@@ -382,7 +382,7 @@ public partial class GameScreen2 : MonoBehaviour
                             (playerCardSetId[i] == 36 && ifCardAlreadyPlayed(37) && ifCardAlreadyPlayed(38)) ||
                             (playerCardSetId[i] == 49 && ifCardAlreadyPlayed(50) && ifCardAlreadyPlayed(51)))
                         {
-                            selectedCardIndex = i; String = "Play Q's if A & K is already played (Play Spade first)"; break;
+                            selectedCardIndex = i; whichRuleApplied = "Play Q's if A & K is already played (Play Spade first)"; break;
                         }
                     }
                 }
@@ -424,7 +424,7 @@ public partial class GameScreen2 : MonoBehaviour
                         {
                             if (playerCardSetId[i] >= 13 && playerCardSetId[i] < 26)
                             {
-                                selectedCardIndex = i; String = "Play minimum count card (Other than Spade) to finish it off"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play minimum count card (Other than Spade) to finish it off"; break;
                             }
                         }
                     }
@@ -437,7 +437,7 @@ public partial class GameScreen2 : MonoBehaviour
                         {
                             if (playerCardSetId[i] >= 26 && playerCardSetId[i] < 39)
                             {
-                                selectedCardIndex = i; String = "Play minimum count card (Other than Spade) to finish it off"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play minimum count card (Other than Spade) to finish it off"; break;
                             }
                         }
                     }
@@ -450,7 +450,7 @@ public partial class GameScreen2 : MonoBehaviour
                         {
                             if (playerCardSetId[i] >= 39 && playerCardSetId[i] < 52)
                             {
-                                selectedCardIndex = i; String = "Play minimum count card (Other than Spade) to finish it off"; break;
+                                selectedCardIndex = i; whichRuleApplied = "Play minimum count card (Other than Spade) to finish it off"; break;
                             }
                         }
                     }
@@ -464,7 +464,7 @@ public partial class GameScreen2 : MonoBehaviour
                 {
                     if (playerCardSetVisible[i])
                     {
-                        selectedCardIndex = i; String = "Play any card~"; break;
+                        selectedCardIndex = i; whichRuleApplied = "Play any card~"; break;
                     }
                 }
             }
@@ -482,7 +482,7 @@ public partial class GameScreen2 : MonoBehaviour
                 {
                     if (playerCardSetId[i] >= 13)
                     {
-                        selectedCardIndex = i; String = "Play any card"; break;
+                        selectedCardIndex = i; whichRuleApplied = "Play any card"; break;
                     }
                 }
             }
@@ -493,7 +493,7 @@ public partial class GameScreen2 : MonoBehaviour
             {
                 if (playerCardSetVisible[i])
                 {
-                    selectedCardIndex = i; String = "Play any card"; break;
+                    selectedCardIndex = i; whichRuleApplied = "Play any card"; break;
                 }
             }
         }
@@ -504,7 +504,7 @@ public partial class GameScreen2 : MonoBehaviour
         {
             string status = string.Empty;
             for (int i = 0; i < 13; i++) { status = status + "|" + findCardNameFromCardId(playerCardSetId[i]) + "(" + playerCardSetVisible[i] + ")"; }
-            Debug.Log(playerName + "-(" + chanceNo + "," + suiteId + ")-# player's Card " + status + "||||||||| Selected Card - " + findCardNameFromCardId(playerCardSetId[selectedCardIndex]) + "||||||||| " + String);
+            Debug.Log(playerName + "-(" + chanceNo + "," + suiteId + ")-# player's Card " + status + "||||||||| Selected Card - " + findCardNameFromCardId(playerCardSetId[selectedCardIndex]) + "||||||||| " + whichRuleApplied);
         }
         if (BraraTix.Instance.isDebuggerOn) { Debug.Log("**********************************************************************************=>"); }
         return selectedCardIndex;
