@@ -3026,14 +3026,14 @@ public class GameScreen1 : MonoBehaviour
 		commonMethods.CreateText(scoreScreenPopup.transform,125,109,0,0,"North(P3)",25,"white");
 		commonMethods.CreateText(scoreScreenPopup.transform,250,109,0,0,"West(P4)",25,"white");
 		
-		int deltaY2=30;
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,deltaY2*3,600,1);
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,deltaY2*2,600,1);
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,deltaY2*1,600,1);
+		int rowSpacing=30;
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,rowSpacing*3,600,1);
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,rowSpacing*2,600,1);
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,rowSpacing*1,600,1);
 		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,0,600,1);
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-deltaY2*1,600,1);
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-deltaY2*2,600,1);
-		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-deltaY2*3,600,1);
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-rowSpacing*1,600,1);
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-rowSpacing*2,600,1);
+		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",0,-rowSpacing*3,600,1);
 		commonMethods.CreateImageAtLoc(scoreBoard.transform,"grey_patch",-210,0,1,240);
 
 		commonMethods.CreateText(scoreScreenPopup.transform,-260,78,0,0,"1",22,"black");

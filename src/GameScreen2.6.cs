@@ -183,14 +183,14 @@ public partial class GameScreen2 : MonoBehaviour
 		commonMethods.CreateText(scoreScreenPopup.transform, 250, 109, 0, 0, "West(P4)", 25, "white");
 		
 		
-		int yPos = 30;
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, yPos * 3, 600, 1);
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, yPos * 2, 600, 1);
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, yPos, 600, 1);
+		int rowSpacing = 30;
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, rowSpacing * 3, 600, 1);
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, rowSpacing * 2, 600, 1);
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, rowSpacing, 600, 1);
 		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, 0, 600, 1);
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -yPos, 600, 1);
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -yPos * 2, 600, 1);
-		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -yPos * 3, 600, 1);
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -rowSpacing, 600, 1);
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -rowSpacing * 2, 600, 1);
+		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", 0, -rowSpacing * 3, 600, 1);
 		
 		commonMethods.CreateImageAtLoc(boardPatch.transform, "grey_patch", -210, 0, 1, 240);
 		

@@ -33,14 +33,14 @@ public partial class GameScreen4 : MonoBehaviour {
         commonMethods.CreateText(scoreScreenPopup.transform, 250, 109, 0, 0, "West(P4)", 25, "white");
 
         //Row-Lines
-        int kx = 30;
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, kx * 3, 600, 1);
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, kx * 2, 600, 1);
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, kx * 1, 600, 1);
+        int rowSpacing = 30;
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, rowSpacing * 3, 600, 1);
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, rowSpacing * 2, 600, 1);
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, rowSpacing * 1, 600, 1);
         commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, 0, 600, 1);
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -kx * 1, 600, 1);
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -kx * 2, 600, 1);
-        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -kx * 3, 600, 1);
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -rowSpacing * 1, 600, 1);
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -rowSpacing * 2, 600, 1);
+        commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", 0, -rowSpacing * 3, 600, 1);
         //Column-Lines
         commonMethods.CreateImageAtLoc(greyPatch.transform, "grey_patch", -210, 0, 1, 240);
 
