@@ -337,27 +337,26 @@ public class MenuScreen : MonoBehaviour {
 		//******************************************	CREATE POPUP New Version	******************************************
 		
 		//*************** 	LIVE LEADERBOARD     ***************
-        int llBaseXLoc = -150;
-        int llBaseYLoc = 150;
-        int llBaseHeight = llBaseXLoc + (((-37)+146-15)*1);
-        int llBaseWidth = 265;
-        int llBaseStdWidth = 400;
-        llBaseBkg = getRectGlow("orange_patch", llBaseYLoc, llBaseHeight, llBaseStdWidth+5, llBaseWidth+5, 4);
-        llBase = commonMethods.CreateButtonWithImage(parent.transform, "orange_patch", llBaseYLoc, llBaseHeight, llBaseStdWidth, llBaseWidth, delegate(){OnLeaderboardClick();});
-        GameObject llHeaderBkg = commonMethods.CreateImageAtLoc (llBase.transform, "green_patch", 0, 107, llBaseStdWidth-10, 40);
+        int llBaseX = 150;
+        int llBaseY = -150 - 37 + 146 - 15;
+        int llBaseHeight = 265;
+        int llBaseWidth = 400;
+        llBaseBkg = getRectGlow("orange_patch", llBaseX, llBaseY, llBaseWidth+5, llBaseHeight+5, 4);
+        llBase = commonMethods.CreateButtonWithImage(parent.transform, "orange_patch", llBaseX, llBaseY, llBaseWidth, llBaseHeight, delegate(){OnLeaderboardClick();});
+        GameObject llHeaderBkg = commonMethods.CreateImageAtLoc (llBase.transform, "green_patch", 0, 107, llBaseWidth-10, 40);
 		commonMethods.CreateText (llHeaderBkg.transform, 2, 2, 0, 0, "LIVE     LEADERBOARD", 26, "black");
 		commonMethods.CreateText (llHeaderBkg.transform, 0, 0, 0, 0, "LIVE     LEADERBOARD", 26, "white");
 		liveLeaerboardMovement = commonMethods.CreateImageAtLoc(llHeaderBkg.transform, "speed_color", -57, 2, 20, 20);
-        commonMethods.CreateImageAtLoc (llBase.transform, "white_patch", 0, 20-40,llBaseStdWidth -10, 214);
-        commonMethods.CreateImageAtLocWithTransparency (llBase.transform, "green_patch", 0, 20-40,llBaseStdWidth -10, 214, 0.20f);
-		commonMethods.CreateImageAtLoc (llBase.transform, "lb_button3", 0, 15, llBaseStdWidth-20, 1);
-		commonMethods.CreateImageAtLoc (llBase.transform, "lb_button3", 0, -58, llBaseStdWidth-20, 1);
-        commonMethods.CreateImageAtLoc(llBase.transform, "crown_gold", -llBaseStdWidth/2+34, 63, 50, 30);
-        commonMethods.CreateText(llBase.transform, -llBaseStdWidth/2+34, 33, 0, 0, "1", 28, "black");
-        commonMethods.CreateImageAtLoc(llBase.transform, "crown_silver", -llBaseStdWidth/2+34, -10, 50, 30);
-        commonMethods.CreateText(llBase.transform, -llBaseStdWidth/2+34, -40, 0, 0, "2", 26, "black");
-        commonMethods.CreateImageAtLoc(llBase.transform, "crown_bronze", -llBaseStdWidth/2+34, -83, 50, 30);
-        commonMethods.CreateText(llBase.transform, -llBaseStdWidth/2+34, -113, 0, 0, "3", 24, "black");
+        commonMethods.CreateImageAtLoc (llBase.transform, "white_patch", 0, 20-40,llBaseWidth -10, 214);
+        commonMethods.CreateImageAtLocWithTransparency (llBase.transform, "green_patch", 0, 20-40,llBaseWidth -10, 214, 0.20f);
+		commonMethods.CreateImageAtLoc (llBase.transform, "lb_button3", 0, 15, llBaseWidth-20, 1);
+		commonMethods.CreateImageAtLoc (llBase.transform, "lb_button3", 0, -58, llBaseWidth-20, 1);
+        commonMethods.CreateImageAtLoc(llBase.transform, "crown_gold", -llBaseWidth/2+34, 63, 50, 30);
+        commonMethods.CreateText(llBase.transform, -llBaseWidth/2+34, 33, 0, 0, "1", 28, "black");
+        commonMethods.CreateImageAtLoc(llBase.transform, "crown_silver", -llBaseWidth/2+34, -10, 50, 30);
+        commonMethods.CreateText(llBase.transform, -llBaseWidth/2+34, -40, 0, 0, "2", 26, "black");
+        commonMethods.CreateImageAtLoc(llBase.transform, "crown_bronze", -llBaseWidth/2+34, -83, 50, 30);
+        commonMethods.CreateText(llBase.transform, -llBaseWidth/2+34, -113, 0, 0, "3", 24, "black");
 		llBaseBkg.SetActive(false);
         llBase.SetActive(false);
 		//*************** 	LIVE LEADERBOARD     ***************

@@ -196,36 +196,34 @@ public class MenuScreen4GameScreen1 : MonoBehaviour
 
 
         //live-leaderboard
-		int llx = 150;
-		int lly = 265;
-		int llw = 400;
+		int llBaseX = 150;
+		int llBaseY = -150 - 37 + 146 - 15;
+		int llBaseWidth = 400;
+		int llBaseHeight = 265;
 
-		int ll_x = llx;
-		int ll_y = -150 - 37 + 146 - 15;
-
-        llBaseBkg = getRectGlow("orange_patch", ll_x, ll_y, llw + 5, lly + 5, 4);
-		llBase = commonMethods.CreateButtonWithImage(panelObject.transform, "orange_patch", ll_x, ll_y, llw, lly, delegate () {
+        llBaseBkg = getRectGlow("orange_patch", llBaseX, llBaseY, llBaseWidth + 5, llBaseHeight + 5, 4);
+		llBase = commonMethods.CreateButtonWithImage(panelObject.transform, "orange_patch", llBaseX, llBaseY, llBaseWidth, llBaseHeight, delegate () {
 			OnLeaderboardClick();
 		});
 
 
-		GameObject ll_top_header = commonMethods.CreateImageAtLoc(llBase.transform, "green_patch", 0, 107, llw - 10, 40);
+		GameObject ll_top_header = commonMethods.CreateImageAtLoc(llBase.transform, "green_patch", 0, 107, llBaseWidth - 10, 40);
         commonMethods.CreateText(ll_top_header.transform, 2, 2, 0, 0, "LIVE     LEADERBOARD", 26, "black");
 		commonMethods.CreateText(ll_top_header.transform, 0, 0, 0, 0, "LIVE     LEADERBOARD", 26, "white");
 		liveLeaerboardMovement = commonMethods.CreateImageAtLoc(ll_top_header.transform, "speed_color", -55 - 2, 2, 20, 20);
 
-        commonMethods.CreateImageAtLoc(llBase.transform, "white_patch", 0, -20, llw - 10, 214);
-        commonMethods.CreateImageAtLocWithTransparency(llBase.transform, "green_patch", 0, -20, llw - 10, 214, 0.2f);
-		commonMethods.CreateImageAtLoc(llBase.transform, "lb_button3", 0, 15, llw - 20, 1);
-		commonMethods.CreateImageAtLoc(llBase.transform, "lb_button3", 0, -58, llw - 20, 1);
+        commonMethods.CreateImageAtLoc(llBase.transform, "white_patch", 0, -20, llBaseWidth - 10, 214);
+        commonMethods.CreateImageAtLocWithTransparency(llBase.transform, "green_patch", 0, -20, llBaseWidth - 10, 214, 0.2f);
+		commonMethods.CreateImageAtLoc(llBase.transform, "lb_button3", 0, 15, llBaseWidth - 20, 1);
+		commonMethods.CreateImageAtLoc(llBase.transform, "lb_button3", 0, -58, llBaseWidth - 20, 1);
 
 
-		commonMethods.CreateImageAtLoc(llBase.transform, "crown_gold", -llw / 2 + 34, 63, 50, 30);
-		commonMethods.CreateText(llBase.transform, -llw / 2 + 34, 33, 0, 0, "1", 28, "black");
-		commonMethods.CreateImageAtLoc(llBase.transform, "crown_silver", -llw / 2 + 34, -10, 50, 30);
-		commonMethods.CreateText(llBase.transform, -llw / 2 + 34, -40, 0, 0, "2", 26, "black");
-		commonMethods.CreateImageAtLoc(llBase.transform, "crown_bronze", -llw / 2 + 34, -83, 50, 30);
-		commonMethods.CreateText(llBase.transform, -llw / 2 + 34, -113, 0, 0, "3", 24, "black");
+		commonMethods.CreateImageAtLoc(llBase.transform, "crown_gold", -llBaseWidth / 2 + 34, 63, 50, 30);
+		commonMethods.CreateText(llBase.transform, -llBaseWidth / 2 + 34, 33, 0, 0, "1", 28, "black");
+		commonMethods.CreateImageAtLoc(llBase.transform, "crown_silver", -llBaseWidth / 2 + 34, -10, 50, 30);
+		commonMethods.CreateText(llBase.transform, -llBaseWidth / 2 + 34, -40, 0, 0, "2", 26, "black");
+		commonMethods.CreateImageAtLoc(llBase.transform, "crown_bronze", -llBaseWidth / 2 + 34, -83, 50, 30);
+		commonMethods.CreateText(llBase.transform, -llBaseWidth / 2 + 34, -113, 0, 0, "3", 24, "black");
 
         llBaseBkg.SetActive(true);
         llBase.SetActive(true);

@@ -289,12 +289,12 @@ public class MenuScreenOld : MonoBehaviour
 		newVersionPopupGO.SetActive(false);
 
 		// 4. Leaderboard (Live Leaderboard - All Modes -> Male and Female)
-		int llBaseX = -150;
-		int llBaseY = llBaseX - 37 + 146 - 15;
+		int llBaseX = 150;
+		int llBaseY = -150 - 37 + 146 - 15;
 		int llBaseWidth = 400;
 		int llBaseHeight = 265;
-		llBaseBkg = getRectGlow("orange_patch", 150, llBaseY, llBaseWidth + 5, llBaseHeight + 5, 4);
-		llBase = commonMethods.CreateButtonWithImage(parent.transform, "orange_patch", 150, llBaseY, llBaseWidth, llBaseHeight, () => { OnLeaderboardClick(); });
+		llBaseBkg = getRectGlow("orange_patch", llBaseX, llBaseY, llBaseWidth + 5, llBaseHeight + 5, 4);
+		llBase = commonMethods.CreateButtonWithImage(parent.transform, "orange_patch", llBaseX, llBaseY, llBaseWidth, llBaseHeight, () => { OnLeaderboardClick(); });
 		GameObject text3 = commonMethods.CreateImageAtLoc(llBase.transform, "green_patch", 0, 107, llBaseWidth - 10, 40);
 		commonMethods.CreateText(text3.transform, 2, 2, 0, 0, "LIVE     LEADERBOARD", 26, "black");
 		commonMethods.CreateText(text3.transform, 0, 0, 0, 0, "LIVE     LEADERBOARD", 26, "white");
