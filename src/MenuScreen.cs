@@ -205,21 +205,21 @@ public class MenuScreen : MonoBehaviour {
 		
 		
 		int buttonWidth = 260;
-		GameObject rulesButton = getRectGlow("button2_shadow", -220, -80, buttonWidth+5, 55, 4);
-		commonMethods.CreateButtonWithImage(rulesButton.transform, "button2_base", 0, 0, buttonWidth, 50, delegate(){OnPlayClick();});
-		commonMethods.CreateButtonWithImage(rulesButton.transform, "button2_front", 0, 0, buttonWidth-15, 35, delegate(){OnPlayClick();});
-		commonMethods.CreateButtonWithText(rulesButton.transform, 0, 0, 0, 0, "Play with Computers", 24, "white", delegate(){OnPlayClick();});
-        rulesButton.SetActive(false);
+		GameObject playWithComputersButton = getRectGlow("button2_shadow", -220, -80, buttonWidth+5, 55, 4);
+		commonMethods.CreateButtonWithImage(playWithComputersButton.transform, "button2_base", 0, 0, buttonWidth, 50, delegate(){OnPlayClick();});
+		commonMethods.CreateButtonWithImage(playWithComputersButton.transform, "button2_front", 0, 0, buttonWidth-15, 35, delegate(){OnPlayClick();});
+		commonMethods.CreateButtonWithText(playWithComputersButton.transform, 0, 0, 0, 0, "Play with Computers", 24, "white", delegate(){OnPlayClick();});
+        playWithComputersButton.SetActive(false);
 		
 		buttonWidth = 150;
-		GameObject byoButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 150, 130, buttonWidth, 50, delegate(){OnRulesClick();});
-		commonMethods.CreateImageAtLoc(byoButton.transform, "button2_front", 0, 0, buttonWidth-15, 35);
-		commonMethods.CreateText(byoButton.transform, 0f, 0, 0, 0, "Game Rules", 24, "white");
-		byoButton.SetActive(false);
+		GameObject gameRulesButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 150, 130, buttonWidth, 50, delegate(){OnRulesClick();});
+		commonMethods.CreateImageAtLoc(gameRulesButton.transform, "button2_front", 0, 0, buttonWidth-15, 35);
+		commonMethods.CreateText(gameRulesButton.transform, 0f, 0, 0, 0, "Game Rules", 24, "white");
+		gameRulesButton.SetActive(false);
 		
-		GameObject orButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 310, 130, buttonWidth, 50, delegate(){OnRateUsClick();});
-		commonMethods.CreateImageAtLoc(orButton.transform, "button2_front", 0, 0, buttonWidth-15, 35);
-		commonMethods.CreateText(orButton.transform, 0f, 0, 0, 0, "Rate Game", 24, "white");
+		GameObject rateGameButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 310, 130, buttonWidth, 50, delegate(){OnRateUsClick();});
+		commonMethods.CreateImageAtLoc(rateGameButton.transform, "button2_front", 0, 0, buttonWidth-15, 35);
+		commonMethods.CreateText(rateGameButton.transform, 0f, 0, 0, 0, "Rate Game", 24, "white");
 		
 		GameObject multiplayerButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 0, 190, buttonWidth, 50, delegate(){OnMultiplayerOnline2PlayersPlayClick();});
 		commonMethods.CreateImageAtLoc(multiplayerButton.transform, "button2_front", 0, 0, buttonWidth-15, 35);

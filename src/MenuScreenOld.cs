@@ -180,13 +180,13 @@ public class MenuScreenOld : MonoBehaviour
 		
 		// 6. Game Rules, 7. Rate Game
 		int greenButtonWidth = 150;
-		GameObject rateGameButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 150, 130, greenButtonWidth, 50, () => { OnRulesClick(); });
-		commonMethods.CreateImageAtLoc(rateGameButton.transform, "button2_front", 0, 0, greenButtonWidth - 15, 35);
-		commonMethods.CreateText(rateGameButton.transform, 0, 0, 0, 0, "Game Rules", 24, "white");
-		
-		GameObject gameRulesButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 310, 130, greenButtonWidth, 50, () => { OnRateUsClick(); });
+		GameObject gameRulesButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 150, 130, greenButtonWidth, 50, () => { OnRulesClick(); });
 		commonMethods.CreateImageAtLoc(gameRulesButton.transform, "button2_front", 0, 0, greenButtonWidth - 15, 35);
-		commonMethods.CreateText(gameRulesButton.transform, 0, 0, 0, 0, "Rate Game", 24, "white");
+		commonMethods.CreateText(gameRulesButton.transform, 0, 0, 0, 0, "Game Rules", 24, "white");
+		
+		GameObject rateGameButton = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 310, 130, greenButtonWidth, 50, () => { OnRateUsClick(); });
+		commonMethods.CreateImageAtLoc(rateGameButton.transform, "button2_front", 0, 0, greenButtonWidth - 15, 35);
+		commonMethods.CreateText(rateGameButton.transform, 0, 0, 0, 0, "Rate Game", 24, "white");
 		
 		// 2 Player button
 		GameObject multiplayerOnline2PlayersPlay = commonMethods.CreateButtonWithImage(panelObject.transform, "button2_base", 0, 190, greenButtonWidth, 50, () => { OnMultiplayerOnline2PlayersPlayClick(); });
