@@ -390,15 +390,15 @@ public partial class GameScreen2 : MonoBehaviour
             if (selectedCardIndex == -1)
             {
                 // Counts only the non-trump suits still held. Ties are settled in the order
-                // diamond, club, heart, so with counts 2, 2 and 3 the diamond band is led.
-                int diamondCount = 0, clubCount = 0, heartCount = 0;
+                // heart, club, diamond, so with counts 2, 2 and 3 the heart band is led.
+                int heartCount = 0, clubCount = 0, diamondCount = 0;
                 for (int i = 0; i < 13; i++)
                 {
                     if (playerCardSetVisible[i])
                     {
                         if (playerCardSetId[i] >= 13 && playerCardSetId[i] < 26)
                         {
-                            diamondCount++;
+                            heartCount++;
                         }
                         else if (playerCardSetId[i] >= 26 && playerCardSetId[i] < 39)
                         {
@@ -406,17 +406,17 @@ public partial class GameScreen2 : MonoBehaviour
                         }
                         else if (playerCardSetId[i] >= 39 && playerCardSetId[i] < 52)
                         {
-                            heartCount++;
+                            diamondCount++;
                         }
                     }
                 }
                 // A suit that is not held never counts as the minimum.
-                if (diamondCount == 0) { diamondCount = int.MaxValue; }
-                if (clubCount == 0) { clubCount = int.MaxValue; }
                 if (heartCount == 0) { heartCount = int.MaxValue; }
-                // If every count is zero, the diamond loop runs and finds nothing. The index stays
+                if (clubCount == 0) { clubCount = int.MaxValue; }
+                if (diamondCount == 0) { diamondCount = int.MaxValue; }
+                // If every count is zero, the heart loop runs and finds nothing. The index stays
                 // -1 and the "any card" step below takes over.
-                if (diamondCount <= clubCount && diamondCount <= heartCount)
+                if (heartCount <= clubCount && heartCount <= diamondCount)
                 {
                     for (int i = 0; i < 13; i++)
                     {
@@ -429,7 +429,7 @@ public partial class GameScreen2 : MonoBehaviour
                         }
                     }
                 }
-                else if (clubCount <= diamondCount && clubCount <= heartCount)
+                else if (clubCount <= heartCount && clubCount <= diamondCount)
                 {
                     for (int i = 0; i < 13; i++)
                     {
@@ -442,7 +442,7 @@ public partial class GameScreen2 : MonoBehaviour
                         }
                     }
                 }
-                else if (heartCount <= diamondCount && heartCount <= clubCount)
+                else if (diamondCount <= heartCount && diamondCount <= clubCount)
                 {
                     for (int i = 0; i < 13; i++)
                     {
