@@ -195,11 +195,11 @@ public partial class GameScreen4 : MonoBehaviour
         Debugger.Log(string.Empty);
 
 
-        int smallestCardId1 = chance1CardId;
-        smallestCardId1 = DecideWhichOfTheTwoCardIsBigger(smallestCardId1, chance2CardId);
-        smallestCardId1 = DecideWhichOfTheTwoCardIsBigger(smallestCardId1, chance3CardId);
-        smallestCardId1 = DecideWhichOfTheTwoCardIsBigger(smallestCardId1, chance4CardId);
-        return smallestCardId1;
+        int chanceWinnerCardId = chance1CardId;
+        chanceWinnerCardId = DecideWhichOfTheTwoCardIsBigger(chanceWinnerCardId, chance2CardId);
+        chanceWinnerCardId = DecideWhichOfTheTwoCardIsBigger(chanceWinnerCardId, chance3CardId);
+        chanceWinnerCardId = DecideWhichOfTheTwoCardIsBigger(chanceWinnerCardId, chance4CardId);
+        return chanceWinnerCardId;
     }
 
 
@@ -215,123 +215,123 @@ public partial class GameScreen4 : MonoBehaviour
         Debugger.Log(string.Empty);
 
 
-        int smallestCardId = cardId1;
+        int cardIdWinner = cardId1;
 
 
         if (suiteId == 1)
         {
             // Both cards are trump, so the higher id wins.
-            if (smallestCardId < 13 && cardId2 < 13)
+            if (cardIdWinner < 13 && cardId2 < 13)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId < 13 || cardId2 < 13)
+            else if (cardIdWinner < 13 || cardId2 < 13)
             {
-                if (smallestCardId > cardId2)
+                if (cardIdWinner > cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
         }
         else if (suiteId == 2)
         {
-            if (smallestCardId < 13 && cardId2 < 13)
+            if (cardIdWinner < 13 && cardId2 < 13)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId < 13 || cardId2 < 13)
+            else if (cardIdWinner < 13 || cardId2 < 13)
             {
-                if (smallestCardId > cardId2)
+                if (cardIdWinner > cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId >= 13 && smallestCardId < 26 && cardId2 >= 13 && cardId2 < 26)
+            else if (cardIdWinner >= 13 && cardIdWinner < 26 && cardId2 >= 13 && cardId2 < 26)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if ((smallestCardId >= 13 && smallestCardId < 26) || ((cardId2 >= 13 && cardId2 < 26)))
+            else if ((cardIdWinner >= 13 && cardIdWinner < 26) || ((cardId2 >= 13 && cardId2 < 26)))
             {
                 if (cardId2 >= 13 && cardId2 < 26)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
         }
         else if (suiteId == 3)
         {
-            if (smallestCardId < 13 && cardId2 < 13)
+            if (cardIdWinner < 13 && cardId2 < 13)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId < 13 || cardId2 < 13)
+            else if (cardIdWinner < 13 || cardId2 < 13)
             {
-                if (smallestCardId > cardId2)
+                if (cardIdWinner > cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId >= 26 && smallestCardId < 39 && cardId2 >= 26 && cardId2 < 39)
+            else if (cardIdWinner >= 26 && cardIdWinner < 39 && cardId2 >= 26 && cardId2 < 39)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if ((smallestCardId >= 26 && smallestCardId < 39) || ((cardId2 >= 26 && cardId2 < 39)))
+            else if ((cardIdWinner >= 26 && cardIdWinner < 39) || ((cardId2 >= 26 && cardId2 < 39)))
             {
                 if (cardId2 >= 26 && cardId2 < 39)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
 
         }
         else if (suiteId == 4)
         {
-            if (smallestCardId < 13 && cardId2 < 13)
+            if (cardIdWinner < 13 && cardId2 < 13)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId < 13 || cardId2 < 13)
+            else if (cardIdWinner < 13 || cardId2 < 13)
             {
-                if (smallestCardId > cardId2)
+                if (cardIdWinner > cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if (smallestCardId >= 39 && smallestCardId < 52 && cardId2 >= 39 && cardId2 < 52)
+            else if (cardIdWinner >= 39 && cardIdWinner < 52 && cardId2 >= 39 && cardId2 < 52)
             {
-                if (smallestCardId < cardId2)
+                if (cardIdWinner < cardId2)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
-            else if ((smallestCardId >= 39 && smallestCardId < 52) || ((cardId2 >= 39 && cardId2 < 52)))
+            else if ((cardIdWinner >= 39 && cardIdWinner < 52) || ((cardId2 >= 39 && cardId2 < 52)))
             {
                 if (cardId2 >= 39 && cardId2 < 52)
                 {
-                    smallestCardId = cardId2;
+                    cardIdWinner = cardId2;
                 }
             }
         }
 
-        return smallestCardId;
+        return cardIdWinner;
 
 
     }
@@ -418,27 +418,26 @@ public partial class GameScreen4 : MonoBehaviour
     private string DisplayCard(int playerNo)
     {
         string[] gameKeyValues = ScoreBoardDBVsOnePlayer.getGameKeyValueVsOnePlayer().Trim().Split(';');
-        String dealerName = gameKeyValues[1];
-        int dealerNo = int.Parse(dealerName);
+        int cardIndex = int.Parse(gameKeyValues[1]);
 
-        string rv = string.Empty;
+        string cardName = string.Empty;
         // Any playerNo other than 1 to 4 returns an empty string.
         switch (playerNo)
         {
             case 1:
-                rv = player1CardSetName[dealerNo];
+                cardName = player1CardSetName[cardIndex];
                 break;
             case 2:
-                rv = player2CardSetName[dealerNo];
+                cardName = player2CardSetName[cardIndex];
                 break;
             case 3:
-                rv = player3CardSetName[dealerNo];
+                cardName = player3CardSetName[cardIndex];
                 break;
             case 4:
-                rv = player4CardSetName[dealerNo];
+                cardName = player4CardSetName[cardIndex];
                 break;
         }
-        return rv;
+        return cardName;
     }
 
 
