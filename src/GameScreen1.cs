@@ -3473,67 +3473,67 @@ public class GameScreen1 : MonoBehaviour
 
 	/// <summary>
 	/// Estimates a computer bid from the hand. Each ace counts 1. The king and queen of spades
-	/// count 1. The heart king counts 1 when clubCount is at least 3, and the club king counts 1
-	/// when diamondCount is at least 3. heartCount counts spades 2–J, and every card above 3 of
-	/// those adds 1 more. The diamond king counts 1 when threeCount1 is at least 3. A zero total
+	/// count 1. The heart king counts 1 when heartCount is at least 3, and the club king counts 1
+	/// when clubCount is at least 3. lowSpadeCount counts spades 2–J, and every card above 3 of
+	/// those adds 1 more. The diamond king counts 1 when diamondCount is at least 3. A zero total
 	/// bids 1, and results are capped, so 5 becomes 4 and 6 or more becomes 5. For example, two
 	/// aces plus 4 low spades give 2 + 2 = 4.
 	/// </summary>
 	private int getBidValueForAPlayer(int[] playerCardSetId)
 	{
 		int bidVal=1;
-		int chol=0;
+		int commonWinners=0;
 
+		int lowSpadeCount=0;
 		int heartCount=0;
 		int clubCount=0;
-		int diamondCount=0;
 		
-		int threeCount1=0;
+		int diamondCount=0;
 		
 		for (int j=0; j<13; j++) 
 		{
 			if(playerCardSetId[j]>=0 && playerCardSetId[j]<=9)
-				heartCount++;
+				lowSpadeCount++;
 			
 			if(playerCardSetId[j]>=13 && playerCardSetId[j]<=25)
-				clubCount++;
+				heartCount++;
 			
 			if(playerCardSetId[j]>=26 && playerCardSetId[j]<=38)
-				diamondCount++;
+				clubCount++;
 			
 			if(playerCardSetId[j]>=39 && playerCardSetId[j]<=51)
-				threeCount1++;
+				diamondCount++;
 		}
 		
 		for (int j=0; j<13; j++) 
 		{
 			if(playerCardSetId[j]==12)
-				chol++;
+				commonWinners++;
 			if(playerCardSetId[j]==25)
-				chol++;
+				commonWinners++;
 			if(playerCardSetId[j]==38)
-				chol++;
+				commonWinners++;
 			if(playerCardSetId[j]==51)
-				chol++;
+				commonWinners++;
 			
 			if(playerCardSetId[j]==11)
-				chol++;
+				commonWinners++;
 			
 			if(playerCardSetId[j]==10)
-				chol++;
+				commonWinners++;
 			
-			if(playerCardSetId[j]==24 && clubCount>=3)
-				chol++;
-			if(playerCardSetId[j]==37 && diamondCount>=3)
-				chol++;
-			if(playerCardSetId[j]==50 && threeCount1>=3)
-				chol++;
+			if(playerCardSetId[j]==24 && heartCount>=3)
+				commonWinners++;
+			if(playerCardSetId[j]==37 && clubCount>=3)
+				commonWinners++;
+			if(playerCardSetId[j]==50 && diamondCount>=3)
+				commonWinners++;
 		}
-		if(heartCount>=3)
-			chol+=heartCount-2;
+		if(lowSpadeCount>=3)
+			commonWinners+=lowSpadeCount-2;
 		
-		if(chol!=0)
-			bidVal=chol;
+		if(commonWinners!=0)
+			bidVal=commonWinners;
 		
 		if(bidVal>=6)
 			bidVal=5;

@@ -17,70 +17,70 @@ public partial class GameScreen2 : MonoBehaviour
     int getBidValueForAPlayer(int[] playerCardSetId)
     {
         int playerBid = 1;
-        int countAce = 0;
-        int countClub = 0;
-        int countHeart = 0;
-        int countSpade = 0;
-        int countDiamond = 0;
+        int commonWinners = 0;
+        int lowSpadeCount = 0;
+        int heartCount = 0;
+        int clubCount = 0;
+        int diamondCount = 0;
         int j;
 
         for (j = 0; j < 13; j++)
         {
-            // This counts 0-9, not 0-12, so 10-12 are excluded from countClub even though the
+            // This counts 0-9, not 0-12, so 10-12 are excluded from lowSpadeCount even though the
             // other blocks use their full 13 ids.
             if(playerCardSetId[j]>=0 && playerCardSetId[j]<=9)
             {
-                countClub += 1;
+                lowSpadeCount += 1;
             }
             if (playerCardSetId[j] >= 13 && playerCardSetId[j] <= 25)
             {
-                countHeart += 1;
+                heartCount += 1;
             }
             if (playerCardSetId [j] >= 26 && playerCardSetId [j] <= 38) {
-                countSpade += 1;
+                clubCount += 1;
             }
             if (playerCardSetId [j] >= 39 && playerCardSetId [j] <= 51) {
-                countDiamond += 1;
+                diamondCount += 1;
             }
         }
 
         for (j = 0; j < 13; j++)
         {
             if (playerCardSetId[j] == 12) {
-                countAce += 1;
+                commonWinners += 1;
             }
             if (playerCardSetId [j] == 25) {
-                countAce += 1;
+                commonWinners += 1;
             }
             if (playerCardSetId [j] == 38) {
-                countAce += 1;
+                commonWinners += 1;
             }
             if (playerCardSetId [j] == 51) {
-                countAce += 1;
+                commonWinners += 1;
             }
             if (playerCardSetId [j] == 11) {
-                countAce += 1;
+                commonWinners += 1;
             }
             if (playerCardSetId [j] == 10) {
-                countAce += 1;
+                commonWinners += 1;
             }
-            if (playerCardSetId [j] == 24 && countHeart >= 3) {
-                countAce += 1;
+            if (playerCardSetId [j] == 24 && heartCount >= 3) {
+                commonWinners += 1;
             }
-            if (playerCardSetId [j] == 37 && countSpade >= 3) {
-                countAce += 1;
+            if (playerCardSetId [j] == 37 && clubCount >= 3) {
+                commonWinners += 1;
             }
-            if (playerCardSetId [j] == 50 && countDiamond >= 3) {
-                countAce += 1;
+            if (playerCardSetId [j] == 50 && diamondCount >= 3) {
+                commonWinners += 1;
             }
         }
 
         // Each card in 0-9 beyond the second adds to the count, so 4 such cards add 2.
-        if (countClub >= 3) {
-            countAce = countAce + (countClub - 2);
+        if (lowSpadeCount >= 3) {
+            commonWinners = commonWinners + (lowSpadeCount - 2);
         }
-        if (countAce != 0) {
-            playerBid = countAce;
+        if (commonWinners != 0) {
+            playerBid = commonWinners;
         }
         // The estimate is capped: 6 or more becomes 5, and 5 becomes 4, so the only possible
         // results are 1, 2, 3, 4 and 5.

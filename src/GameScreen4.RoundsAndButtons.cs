@@ -327,14 +327,14 @@ public partial class GameScreen4 : MonoBehaviour {
     /// </summary>
     int getBidValueForAPlayer(int[] playerCardSetId) {
         int bidValue = 1, commonWinners = 0;    //By default bid value = 1
-        int heartsCount = 0, spadessCount = 0, diamondsCount = 0, clubsCount = 0;
+        int lowSpadeCount = 0, heartCount = 0, clubCount = 0, diamondCount = 0;
         // Counts cards per suit block. The first block only counts ids 0 to 9, while the other
         // blocks count 13 ids each.
         for (int i = 0; i < 13; i++) {
-            if (playerCardSetId[i] >= 0 && playerCardSetId[i] <= 9) heartsCount++;
-            if (playerCardSetId[i] >= 13 && playerCardSetId[i] <= 25) spadessCount++;
-            if (playerCardSetId[i] >= 26 && playerCardSetId[i] <= 38) diamondsCount++;
-            if (playerCardSetId[i] >= 39 && playerCardSetId[i] <= 51) clubsCount++;
+            if (playerCardSetId[i] >= 0 && playerCardSetId[i] <= 9) lowSpadeCount++;
+            if (playerCardSetId[i] >= 13 && playerCardSetId[i] <= 25) heartCount++;
+            if (playerCardSetId[i] >= 26 && playerCardSetId[i] <= 38) clubCount++;
+            if (playerCardSetId[i] >= 39 && playerCardSetId[i] <= 51) diamondCount++;
         }
 
         // Counts likely trick winners. Ids 12, 25, 38 and 51 always count, and so do 11 and 10.
@@ -349,14 +349,14 @@ public partial class GameScreen4 : MonoBehaviour {
             if (playerCardSetId[i] == 11) commonWinners++; //King
             if (playerCardSetId[i] == 10) commonWinners++; //Queen
 
-            if (playerCardSetId[i] == 24 && spadessCount >= 3) commonWinners++;
-            if (playerCardSetId[i] == 37 && diamondsCount >= 3) commonWinners++;
-            if (playerCardSetId[i] == 50 && clubsCount >= 3) commonWinners++;
+            if (playerCardSetId[i] == 24 && heartCount >= 3) commonWinners++;
+            if (playerCardSetId[i] == 37 && clubCount >= 3) commonWinners++;
+            if (playerCardSetId[i] == 50 && diamondCount >= 3) commonWinners++;
         }
 
         // Long first-block holdings add one winner for each card past the second. For example, 5
         // such cards add 3.
-        if (heartsCount >= 3) commonWinners += (heartsCount - 2);
+        if (lowSpadeCount >= 3) commonWinners += (lowSpadeCount - 2);
 
         //Low Bid Case - No Aces present & No JQK 
         if (commonWinners != 0) bidValue = commonWinners;
