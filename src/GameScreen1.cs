@@ -1632,53 +1632,53 @@ public class GameScreen1 : MonoBehaviour
 		// 180 degrees.
 		int deltaY=40;
 
-		GameObject a1=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",150, -deltaY,55,55,delegate() {OnBidButtonClicked(1);});
-		getRectGlow(a1,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a1.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a1.transform,1,1,0,0,"1",35,"white");
-		commonMethods.CreateText(a1.transform,0,0,0,0,"1",35,"black");
+		GameObject bidButton1=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",150, -deltaY,55,55,delegate() {OnBidButtonClicked(1);});
+		getRectGlow(bidButton1,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton1.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton1.transform,1,1,0,0,"1",35,"white");
+		commonMethods.CreateText(bidButton1.transform,0,0,0,0,"1",35,"black");
 
-		GameObject a2=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",50, -deltaY,55,55,delegate() {OnBidButtonClicked(2);});
-		getRectGlow(a2,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a2.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a2.transform,1,1,0,0,"2",35,"white");
-		commonMethods.CreateText(a2.transform,0,0,0,0,"2",35,"black");
+		GameObject bidButton2=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",50, -deltaY,55,55,delegate() {OnBidButtonClicked(2);});
+		getRectGlow(bidButton2,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton2.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton2.transform,1,1,0,0,"2",35,"white");
+		commonMethods.CreateText(bidButton2.transform,0,0,0,0,"2",35,"black");
 
-		GameObject a3=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-50, -deltaY,55,55,delegate() {OnBidButtonClicked(3);});
-		getRectGlow(a3,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a3.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a3.transform,1,1,0,0,"3",35,"white");
-		commonMethods.CreateText(a3.transform,0,0,0,0,"3",35,"black");
+		GameObject bidButton3=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-50, -deltaY,55,55,delegate() {OnBidButtonClicked(3);});
+		getRectGlow(bidButton3,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton3.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton3.transform,1,1,0,0,"3",35,"white");
+		commonMethods.CreateText(bidButton3.transform,0,0,0,0,"3",35,"black");
 
-		GameObject a4=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-150, -deltaY,55,55,delegate() {OnBidButtonClicked(4);});
-		getRectGlow(a4,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a4.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a4.transform,1,1,0,0,"4",35,"white");
-		commonMethods.CreateText(a4.transform,0,0,0,0,"4",35,"black");
+		GameObject bidButton4=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-150, -deltaY,55,55,delegate() {OnBidButtonClicked(4);});
+		getRectGlow(bidButton4,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton4.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton4.transform,1,1,0,0,"4",35,"white");
+		commonMethods.CreateText(bidButton4.transform,0,0,0,0,"4",35,"black");
 
-		GameObject a5=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",150, -deltaY+70,55,55,delegate() {OnBidButtonClicked(5);});
-		getRectGlow(a5,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a5.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a5.transform,1,1,0,0,"5",35,"white");
-		commonMethods.CreateText(a5.transform,0,0,0,0,"5",35,"black");
+		GameObject bidButton5=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",150, -deltaY+70,55,55,delegate() {OnBidButtonClicked(5);});
+		getRectGlow(bidButton5,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton5.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton5.transform,1,1,0,0,"5",35,"white");
+		commonMethods.CreateText(bidButton5.transform,0,0,0,0,"5",35,"black");
 
-		GameObject a6=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",50, -deltaY+70,55,55,delegate() {OnBidButtonClicked(6);});
-		getRectGlow(a6,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a6.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a6.transform,1,1,0,0,"6",35,"white");
-		commonMethods.CreateText(a6.transform,0,0,0,0,"6",35,"black");
+		GameObject bidButton6=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",50, -deltaY+70,55,55,delegate() {OnBidButtonClicked(6);});
+		getRectGlow(bidButton6,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton6.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton6.transform,1,1,0,0,"6",35,"white");
+		commonMethods.CreateText(bidButton6.transform,0,0,0,0,"6",35,"black");
 
-		GameObject a7=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-50, -deltaY+70,55,55,delegate() {OnBidButtonClicked(7);});
-		getRectGlow(a7,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a7.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a7.transform,1,1,0,0,"7",35,"white");
-		commonMethods.CreateText(a7.transform,0,0,0,0,"7",35,"black");
+		GameObject bidButton7=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-50, -deltaY+70,55,55,delegate() {OnBidButtonClicked(7);});
+		getRectGlow(bidButton7,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton7.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton7.transform,1,1,0,0,"7",35,"white");
+		commonMethods.CreateText(bidButton7.transform,0,0,0,0,"7",35,"black");
 
-		GameObject a8=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-150, -deltaY+70,55,55,delegate() {OnBidButtonClicked(8);});
-		getRectGlow(a8,"orange_patch",0,0,55,55,4);
-		commonMethods.CreateImageAtLocWithRotation(a8.transform,"popup1",0,0,50,50,180);
-		commonMethods.CreateText(a8.transform,1,1,0,0,"8",35,"white");
-		commonMethods.CreateText(a8.transform,0,0,0,0,"8",35,"black");
+		GameObject bidButton8=commonMethods.CreateButtonWithImage(makeABidPopup.transform,"popup1",-150, -deltaY+70,55,55,delegate() {OnBidButtonClicked(8);});
+		getRectGlow(bidButton8,"orange_patch",0,0,55,55,4);
+		commonMethods.CreateImageAtLocWithRotation(bidButton8.transform,"popup1",0,0,50,50,180);
+		commonMethods.CreateText(bidButton8.transform,1,1,0,0,"8",35,"white");
+		commonMethods.CreateText(bidButton8.transform,0,0,0,0,"8",35,"black");
 
 		commonMethods.CreateButton(makeABidPopup.transform,0, -deltaY+125,120,40,"Ok",25,delegate() {OnBidButtonOk();});
 		

@@ -315,61 +315,61 @@ public partial class GameScreen4 : MonoBehaviour
                 // Bids 1 to 4 sit in the upper row at y = -40 and bids 5 to 8 in the lower row at
                 // y = 30, each row running right to left from x = 150 to -150 in steps of 100.
                 int verticalShift = 40;
-                GameObject b1 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 150, -verticalShift, 55, 55,
+                GameObject bidButton1 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 150, -verticalShift, 55, 55,
                     delegate { OnBidButtonClicked(1); });
-                getRectGlow(b1, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b1.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b1.transform, 1, 1, 0, 0, "1", 35, "white");
-                commonMethods.CreateText(b1.transform, 0, 0, 0, 0, "1", 35, "black");
+                getRectGlow(bidButton1, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton1.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton1.transform, 1, 1, 0, 0, "1", 35, "white");
+                commonMethods.CreateText(bidButton1.transform, 0, 0, 0, 0, "1", 35, "black");
 
-                GameObject b2 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 50, -verticalShift, 55, 55,
+                GameObject bidButton2 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 50, -verticalShift, 55, 55,
                     delegate { OnBidButtonClicked(2); });
-                getRectGlow(b2, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b2.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b2.transform, 1, 1, 0, 0, "2", 35, "white");
-                commonMethods.CreateText(b2.transform, 0, 0, 0, 0, "2", 35, "black");
+                getRectGlow(bidButton2, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton2.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton2.transform, 1, 1, 0, 0, "2", 35, "white");
+                commonMethods.CreateText(bidButton2.transform, 0, 0, 0, 0, "2", 35, "black");
 
-                GameObject b3 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -50, -verticalShift, 55, 55,
+                GameObject bidButton3 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -50, -verticalShift, 55, 55,
                     delegate { OnBidButtonClicked(3); });
-                getRectGlow(b3, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b3.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b3.transform, 1, 1, 0, 0, "3", 35, "white");
-                commonMethods.CreateText(b3.transform, 0, 0, 0, 0, "3", 35, "black");
+                getRectGlow(bidButton3, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton3.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton3.transform, 1, 1, 0, 0, "3", 35, "white");
+                commonMethods.CreateText(bidButton3.transform, 0, 0, 0, 0, "3", 35, "black");
 
-                GameObject b4 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -150, -verticalShift, 55, 55,
+                GameObject bidButton4 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -150, -verticalShift, 55, 55,
                     delegate { OnBidButtonClicked(4); });
-                getRectGlow(b4, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b4.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b4.transform, 1, 1, 0, 0, "4", 35, "white");
-                commonMethods.CreateText(b4.transform, 0, 0, 0, 0, "4", 35, "black");
+                getRectGlow(bidButton4, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton4.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton4.transform, 1, 1, 0, 0, "4", 35, "white");
+                commonMethods.CreateText(bidButton4.transform, 0, 0, 0, 0, "4", 35, "black");
 
-                GameObject b5 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 150, -verticalShift + 70, 55, 55,
+                GameObject bidButton5 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 150, -verticalShift + 70, 55, 55,
                     delegate { OnBidButtonClicked(5); });
-                getRectGlow(b5, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b5.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b5.transform, 1, 1, 0, 0, "5", 35, "white");
-                commonMethods.CreateText(b5.transform, 0, 0, 0, 0, "5", 35, "black");
+                getRectGlow(bidButton5, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton5.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton5.transform, 1, 1, 0, 0, "5", 35, "white");
+                commonMethods.CreateText(bidButton5.transform, 0, 0, 0, 0, "5", 35, "black");
 
-                GameObject b6 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 50, -verticalShift + 70, 55, 55,
+                GameObject bidButton6 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", 50, -verticalShift + 70, 55, 55,
                     delegate { OnBidButtonClicked(6); });
-                getRectGlow(b6, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b6.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b6.transform, 1, 1, 0, 0, "6", 35, "white");
-                commonMethods.CreateText(b6.transform, 0, 0, 0, 0, "6", 35, "black");
+                getRectGlow(bidButton6, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton6.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton6.transform, 1, 1, 0, 0, "6", 35, "white");
+                commonMethods.CreateText(bidButton6.transform, 0, 0, 0, 0, "6", 35, "black");
 
-                GameObject b7 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -50, -verticalShift + 70, 55, 55,
+                GameObject bidButton7 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -50, -verticalShift + 70, 55, 55,
                     delegate { OnBidButtonClicked(7); });
-                getRectGlow(b7, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b7.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b7.transform, 1, 1, 0, 0, "7", 35, "white");
-                commonMethods.CreateText(b7.transform, 0, 0, 0, 0, "7", 35, "black");
+                getRectGlow(bidButton7, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton7.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton7.transform, 1, 1, 0, 0, "7", 35, "white");
+                commonMethods.CreateText(bidButton7.transform, 0, 0, 0, 0, "7", 35, "black");
 
-                GameObject b8 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -150, -verticalShift + 70, 55, 55,
+                GameObject bidButton8 = commonMethods.CreateButtonWithImage(makeABidPopup.transform, "popup1", -150, -verticalShift + 70, 55, 55,
                     delegate { OnBidButtonClicked(8); });
-                getRectGlow(b8, "orange_patch", 0, 0, 55, 55, 4);
-                commonMethods.CreateImageAtLocWithRotation(b8.transform, "popup1", 0, 0, 50, 50, 180);
-                commonMethods.CreateText(b8.transform, 1, 1, 0, 0, "8", 35, "white");
-                commonMethods.CreateText(b8.transform, 0, 0, 0, 0, "8", 35, "black");
+                getRectGlow(bidButton8, "orange_patch", 0, 0, 55, 55, 4);
+                commonMethods.CreateImageAtLocWithRotation(bidButton8.transform, "popup1", 0, 0, 50, 50, 180);
+                commonMethods.CreateText(bidButton8.transform, 1, 1, 0, 0, "8", 35, "white");
+                commonMethods.CreateText(bidButton8.transform, 0, 0, 0, 0, "8", 35, "black");
 
                 commonMethods.CreateButton(makeABidPopup.transform, 0, -verticalShift + 125, 120, 40, "Ok", 25,
                     delegate { OnBidButtonOk(); }
