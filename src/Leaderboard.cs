@@ -931,8 +931,7 @@ public class Leaderboard : MonoBehaviour
         Debugger.Log(string.Empty);
 
         string[] returnDataArray = returnData.Split('|');
-        int me = -1;
-        me = screenId - 1;
+        int pageIndex = screenId - 1;
 
         int sNo = 0;
         string isLoggedIn = string.Empty;
@@ -963,7 +962,7 @@ public class Leaderboard : MonoBehaviour
             {
                 case 0:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1054,7 +1053,7 @@ public class Leaderboard : MonoBehaviour
                     break;
                 case 1:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1145,7 +1144,7 @@ public class Leaderboard : MonoBehaviour
                     break;
                 case 2:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1235,7 +1234,7 @@ public class Leaderboard : MonoBehaviour
                     break;
                 case 3:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1325,7 +1324,7 @@ public class Leaderboard : MonoBehaviour
                     break;
                 case 4:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1415,7 +1414,7 @@ public class Leaderboard : MonoBehaviour
 
                 case 5:
                     eachRowArray = returnDataArray[i].Split(',');
-                    sNo = (me * 6) + i + 1;
+                    sNo = (pageIndex * 6) + i + 1;
                     isLoggedIn = eachRowArray[0];
                     facebookId = eachRowArray[1];
                     guestName = eachRowArray[2].Replace("*", " ");
@@ -1996,13 +1995,13 @@ public class Leaderboard : MonoBehaviour
 
             String[] returnDataArray = www.text.Split(',');
             string totalScoreOfPerson = returnDataArray[0];
-            string booleanVar = returnDataArray[1].Trim();
+            string likedFlag = returnDataArray[1].Trim();
 
             Destroy(personLikes);
             personLikes = commonMethods.CreateTextLeftSide(descPlayer.transform, -20, -60, 0, 0, totalScoreOfPerson, 20, "white");
 
 
-            if (booleanVar.Equals("Y"))
+            if (likedFlag.Equals("Y"))
             {
                 Destroy(personLikedText);
                 personLikedText = commonMethods.CreateTextLeftSide(descPlayer.transform, 80, -150, 0, 0, "(Liked)", 14, "blue");
