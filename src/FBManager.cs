@@ -152,8 +152,7 @@ public class FBManager : MonoBehaviour {
 	}
 
 	void PictureCallBack(IGraphResult result) {
-		Texture2D tex = result.Texture;
-		FBManager.tex =tex;
+		FBManager.tex = result.Texture;
 		isPictureCallBackCompleted = true;
 		checkIfAllCallbackCompleted ();
 	}
@@ -164,8 +163,8 @@ public class FBManager : MonoBehaviour {
 	/// </summary>
 	string parseJsonForValue(IGraphResult result){
 		string needle = string.Empty; 
-		if (result.RawResult.ToString().Contains (",")) {
-			needle = result.RawResult.ToString().Split(new char[] { ',' })[0].Split(new char[] { ':' })[1].Replace("\"", string.Empty).Trim();
+		if (result.RawResult.Contains (",")) {
+			needle = result.RawResult.Split(new char[] { ',' })[0].Split(new char[] { ':' })[1].Replace("\"", string.Empty).Trim();
 
 		}
 		return needle;	
