@@ -248,7 +248,7 @@ public class Match2PlayersScreen : MonoBehaviour {
                 }
 
                 //Delete game requests if time expires
-                if (countClockForMatching == 60 && !hasOpponentAcceptedRequest) {
+                if (countClockForMatching == maxTimeClockForMatching && !hasOpponentAcceptedRequest) {
                     Debug.Log("Delete Game Request ");
                 }
 
