@@ -487,7 +487,6 @@ public partial class GameScreen4 : MonoBehaviour
             StartTimerForP3();
             Player3WaitingForPlayer1Move();
         }
-        ScoreBoardDBVsOnePlayer.setRoundNumberVsOnePlayer(1);
     }
     //******************** END ********** VsOnePlayer GAME PLAY *************************************************************
 

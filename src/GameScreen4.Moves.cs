@@ -162,7 +162,7 @@ public partial class GameScreen4 : MonoBehaviour
     /// </summary>
     IEnumerator WWW_UpdatePlayerTurnOnTheServer(int playerNo, int cardIndex)
     {
-        string makeURL = "http://game-server.example/callbreakking/" + BraraTix.gameVersion + "/play2P/update_turn_value_on_the_server.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + ScoreBoardDBVsOnePlayer.getGameKeyVsOnePlayer() + "&roundNo=" + ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() + "&playerNo=" + playerNo + "&cardIndex=" + cardIndex;
+        string makeURL = "http://game-server.example/callbreakking/" + BraraTix.gameVersion + "/play2P/update_turn_value_on_the_server.php?uniqueId=" + PlayerPrefs.GetString("unique_id") + "&companyId=1&appId=1&appModeId=1&gameKey=" + ScoreBoardDBVsOnePlayer.getGameKeyVsOnePlayer() + "&roundNo=" + (ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer() + 1) + "&playerNo=" + playerNo + "&cardIndex=" + cardIndex;
         WWW www = new WWW(makeURL);
         // Wait for download to complete
         while (www.isDone == false && string.IsNullOrEmpty(www.error))

@@ -130,8 +130,13 @@ public class MatchTests {
             Match won = new Regex(@"^  (\d+)/" + bid + "$", RegexOptions.Multiline).Match(screen, at);
             at = won.Index + won.Length;
             int tricks = int.Parse(won.Groups[1].Value);
-            points += "  " + (tricks < bid ? -bid : bid + (tricks - bid) / 10f).ToString("0.0") + "\n";
+            float score = tricks < bid ? -bid : bid + (tricks - bid) / 10f;
+            points += "  " + score.ToString("0.0") + "\n";
+            // The first round's points are in its own slot (row "1"), and the next round is round 1.
+            Assert.Equal(score, PlayerPrefs.GetFloat("Player" + seat + "Round1PointsVsOnePlayer"), 3);
+            Assert.Equal(0f, PlayerPrefs.GetFloat("Player" + seat + "Round2PointsVsOnePlayer"));
         }
+        Assert.Equal(1, ScoreBoardDBVsOnePlayer.getRoundNumberVsOnePlayer());
         Assert.Contains("exit_blue\n" + points + points, screen);
         Assert.Empty(Player.errors);
     }
