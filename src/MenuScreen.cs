@@ -405,8 +405,6 @@ public class MenuScreen : MonoBehaviour {
 		}
 		Application.OpenURL ("https://play.google.com/store/apps/details?id=com.BraraTix.CallBreakKing");
 		newVersionPopupGO.SetActive (false);
-		llBase.SetActive(true);
-		llBaseBkg.SetActive(true);
 		isPopupVisible = false;
 		panelObjectForPopupBkg.SetActive (false);
 	}
@@ -416,8 +414,6 @@ public class MenuScreen : MonoBehaviour {
 			BraraTix.Instance.button_click1.Play();
 		}
 		newVersionPopupGO.SetActive (false);
-		llBase.SetActive(true);
-		llBaseBkg.SetActive(true);
 		isPopupVisible = false;
 		panelObjectForPopupBkg.SetActive (false);
 	}

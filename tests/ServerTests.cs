@@ -57,6 +57,13 @@ public class ServerTests : IDisposable {
             Console.SetOut(console);
         }
         Assert.Contains("open url: https://play.google.com/store/apps/details?id=com.example.callbreakking", printed.ToString());
+        // The new menu keeps its live box hidden once the popup is closed.
+        Harness.Start(0.5f, restart: true);
+        BraraTix.Instance.isMultiplayerWithTwoOnlinePlayersEnabled = true;
+        Harness.RunUntil("Game New Version is Available");
+        screen = Harness.Click("Cancel");
+        Assert.Contains("Multiplayer Online", screen);
+        Assert.DoesNotContain("LEADERBOARD", screen);
     }
 
     [Fact]
