@@ -788,9 +788,9 @@ public partial class GameScreen4 : MonoBehaviour
                         player2CardSetVisible[player2CardSelectedIndex] = false;
                         player3CardSetVisible[player3CardSelectedIndex] = false;
                         player4CardSetVisible[player4CardSelectedIndex] = false;
-                        StopAllTimers();
-                        StartTimerForP1();
                     }
+                    StopAllTimers();
+                    StartTimerForP1();
                     // A new trick starts at slot 1. The indices of -1 mark that no card is
                     // selected yet.
                     chanceNo = 1;
