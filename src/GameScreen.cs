@@ -29,8 +29,8 @@ public class GameScreen : MonoBehaviour
 
 
     /// <summary>
-    /// Builds the table, frame, seats, buttons and exit popup, and returns the panel. In Unity UI,
-    /// later siblings draw on top, so the order of the calls sets the layering.
+    /// Builds the table, frame, seats, buttons, exit and score popups, and returns the panel. In
+    /// Unity UI, later siblings draw on top, so the order of the calls sets the layering.
     /// </summary>
     public GameObject CreateCommonGameScreenPanel(Transform parent)
     {
@@ -192,6 +192,23 @@ public class GameScreen : MonoBehaviour
 
         exitPopup.SetActive(false);
 
+        //Score-Popup: the frame and headers of the other screens' score boards; this table plays no
+        // round, so no cells are filled.
+        scoreScreenPopup = commonMethods.CreateImageAtLoc(panelObjectForPopup.transform, "grey_patch", 0, 15, 650, 350);
+        getRectGlow(scoreScreenPopup, "orange_patch", 0, 0, 650, 350, 6);
+        commonMethods.CreateImageAtLoc(scoreScreenPopup.transform, "orange_patch", 0, 0, 650, 350);
+        commonMethods.CreateImageAtLoc(scoreScreenPopup.transform, "grey_patch", 0, 0, 640, 340);
+        commonMethods.CreateImageAtLoc(scoreScreenPopup.transform, "green_patch", 0, 150, 640, 40);
+        commonMethods.CreateText(scoreScreenPopup.transform, 0, 148, 0, 0, "SCORE BOARD", 32, "white");
+        commonMethods.CreateImageAtLoc(scoreScreenPopup.transform, "light_grey_patch", 0, -28, 620, 246);
+        commonMethods.CreateText(scoreScreenPopup.transform, -260, 109, 0, 0, "Round", 25, "white");
+        commonMethods.CreateText(scoreScreenPopup.transform, -145, 109, 0, 0, "You(P1)", 25, "green");
+        commonMethods.CreateText(scoreScreenPopup.transform, -10, 109, 0, 0, "East(P2)", 25, "white");
+        commonMethods.CreateText(scoreScreenPopup.transform, 125, 109, 0, 0, "North(P3)", 25, "white");
+        commonMethods.CreateText(scoreScreenPopup.transform, 250, 109, 0, 0, "West(P4)", 25, "white");
+        commonMethods.CreateButtonWithImage(scoreScreenPopup.transform, "exit_blue", 296, 149, 42, 42, () => { OnScoreContinue(); });
+        scoreScreenPopup.SetActive(false);
+
         return panelObject;
     }
 
@@ -298,6 +315,21 @@ public class GameScreen : MonoBehaviour
             scoreScreenPopup.SetActive(true);
             panelObjectForPopupBkg.SetActive(true);
         }
+    }
+
+    /// <summary>
+    /// Closes the score view and the dim layer.
+    /// </summary>
+    void OnScoreContinue()
+    {
+        if (BraraTix.Instance.isDebuggerOn) { Debug.Log("********** GameScreen : OnScoreContinue **********"); }
+
+        if (PlayerPrefs.GetString("IsSoundOn") == "Yes") {
+            BraraTix.Instance.button_click1.Play();
+        }
+
+        scoreScreenPopup.SetActive(false);
+        panelObjectForPopupBkg.SetActive(false);
     }
 
     protected void destroyAllGameObjectsOnGameEnd()

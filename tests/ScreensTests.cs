@@ -102,10 +102,12 @@ public class ScreensTests {
     }
 
     [Fact]
-    public void GameScreen3ExitCancelSoundAndOk() {
+    public void GameScreen3ScoreExitCancelSoundAndOk() {
         Harness.StartServer();
         Harness.Start();
         Assert.Contains("Game Screen ..333333..", Open("isGameScreen3PanelVisible"));
+        Assert.Contains("SCORE BOARD", Harness.Click("score_white"));
+        Assert.DoesNotContain("SCORE BOARD", Harness.Click("exit_blue"));
         Assert.Contains("You want to close this game?", Harness.Click("exit_white"));
         Assert.DoesNotContain("You want to close this game?", Harness.Click("Cancel"));
         Assert.Contains("sound_off_white", Harness.Click("sound_white"));
