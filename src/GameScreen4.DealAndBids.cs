@@ -432,6 +432,11 @@ public partial class GameScreen4 : MonoBehaviour
             isPopupVisible = true;
             panelObjectForPopupBkg.SetActive(true); isMovementOn = true; startBidBoxAnimation = true;
         }
+        // A computer seat's bid that the server did not take is sent again at once.
+        else
+        {
+            StartCoroutine(WWW_updateBidValueOnTheServer(playerNo, bidValue));
+        }
     }
 
     public void getBidValueFromTheServer(int playerNo)
@@ -468,6 +473,11 @@ public partial class GameScreen4 : MonoBehaviour
                 else if (playerNo == 3){  }
                 else if (playerNo == 4) { UpdateP4Bid_inP3Mobile(www.text); }
             }
+        }
+        // On a network error the bid is read again at once.
+        else
+        {
+            StartCoroutine(WWW_getBidValueFromTheServer(playerNo));
         }
     }
 

@@ -169,8 +169,8 @@ public partial class GameScreen4 : MonoBehaviour
             yield return null;
 
         // A reply only counts as a move acknowledgement when its trimmed text contains "P". Any
-        // other reply, or an error, leaves the stored memory value and the turn flow untouched,
-        // and no wait for the next player is started.
+        // other reply, or an error, sends the same move again at once, so that it reaches the
+        // server before the next one and the wait for the next player still starts.
         if ((string.IsNullOrEmpty(www.error)) && (www.text.Trim().Contains("P")))
         {
             ScoreBoardDBVsOnePlayer.setGameKeyValueVsOnePlayer(www.text.Trim());
@@ -187,6 +187,10 @@ public partial class GameScreen4 : MonoBehaviour
             {
                 Player1WaitingForPlayer3Move();
             }
+        }
+        else
+        {
+            StartCoroutine(WWW_UpdatePlayerTurnOnTheServer(playerNo, cardIndex));
         }
     }
 

@@ -79,15 +79,16 @@ public partial class GameScreen4 : MonoBehaviour
             yield return null;
         }
 
-        // On a network error nothing is logged or retried and the loading overlay created in the
-        // other CreateGameScreenPanel overload is left on screen.
+        // On a network error the game is fetched again a second later, while the loading overlay
+        // created in the other CreateGameScreenPanel overload stays on screen.
         if (string.IsNullOrEmpty(www.error))
         {
             // A reply whose first field is -1, -2 or -3 counts as a failure; the text is not
-            // parsed and the loading overlay stays up, since nothing here retries or removes it.
+            // parsed, the loading overlay stays up and the game is fetched again a second later.
             if (www.text.TrimStart().StartsWith("-1,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-2,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-3,", StringComparison.Ordinal))
             {
                 Debugger.Log("Fetch Active Game data from server and update ActiveGame data structure: FAILED");
+                Invoke("fetchActiveGameFormServerAndUpdateLocal", 1f);
             }
             else
             {
@@ -97,6 +98,10 @@ public partial class GameScreen4 : MonoBehaviour
                 activeGame.populate();
                 CreateGameScreenPanel();
             }
+        }
+        else
+        {
+            Invoke("fetchActiveGameFormServerAndUpdateLocal", 1f);
         }
     }
 

@@ -40,6 +40,38 @@ public static class Harness {
         }
     }
 
+    /// <summary>
+    /// Puts a proxy in front of the server, which fails the first request whose URL contains each
+    /// part (reply 500) and passes every other request on, and points GAME_SERVER at it.
+    /// </summary>
+    public static void FailFirst(params string[] parts) {
+        string target = Environment.GetEnvironmentVariable("GAME_SERVER");
+        var pending = new System.Collections.Generic.List<string>(parts);
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        HttpListener listener = new HttpListener();
+        listener.Prefixes.Add(url + "/");
+        listener.Start();
+        System.Threading.Tasks.Task.Run(async () => {
+            while (true) {
+                HttpListenerContext context = await listener.GetContextAsync();
+                _ = System.Threading.Tasks.Task.Run(async () => {
+                    string part;
+                    lock (pending) {
+                        part = pending.Find(p => context.Request.RawUrl.Contains(p));
+                        pending.Remove(part);
+                    }
+                    HttpResponseMessage reply = part == null ? await http.GetAsync(target + context.Request.RawUrl) : null;
+                    context.Response.StatusCode = reply == null ? 500 : (int)reply.StatusCode;
+                    context.Response.Close(reply == null ? new byte[0] : await reply.Content.ReadAsByteArrayAsync(), false);
+                });
+            }
+        });
+        Environment.SetEnvironmentVariable("GAME_SERVER", url);
+    }
+
     /// <summary>Points GAME_SERVER at a closed port: the server is down.</summary>
     public static void StopServer() {
         if (server != null && !server.HasExited) server.Kill();

@@ -33,6 +33,10 @@ public class MatchTests {
     [Fact]
     public void TwoPlayersPairPlayTheRoundAndGetTheSameScoreBoard() {
         OpenMatchScreen();
+        // This device's first game fetch, bid read and move, and seat 2's first bid, fail once:
+        // each is sent again, and the game goes on.
+        string client = "?uniqueId=" + PlayerPrefs.GetString("unique_id");
+        Harness.FailFirst("fetch_new_game_from_active_game.php" + client, "get_bid_value_from_the_server.php" + client, "update_turn_value_on_the_server.php" + client, "playerNo=2&bidValue");
         Assert.Contains("Finding Match", Harness.RunUntil("Finding Match", 3));
         // The second device (seat 3) is played here through the server's calls, as its own game would.
         string mobile = Harness.Call("V1.8/get_unique_mobile_id_from_server.php");
