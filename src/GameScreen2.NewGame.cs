@@ -205,10 +205,12 @@ public partial class GameScreen2 : MonoBehaviour {
             Debug.Log(" www.text - " + www.text);
 
             // The failure codes are matched only in the first field, so other fields equal to -1,
-            // -2 or -3 do not take this branch.
+            // -2 or -3 do not take this branch. A failure, like a network error, fetches the game
+            // again a second later.
             if (www.text.TrimStart().StartsWith("-1,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-2,", StringComparison.Ordinal) || www.text.TrimStart().StartsWith("-3,", StringComparison.Ordinal))
             {
                 Debug.Log("Fetch Active Game data from server and update ActiveGame data structure: FAILED");
+                Invoke("fetchActiveGameFormServerAndUpdateLocal", 1f);
             }
             else
             {
@@ -394,6 +396,10 @@ public partial class GameScreen2 : MonoBehaviour {
             }
 
         }// www error 
+        else
+        {
+            Invoke("fetchActiveGameFormServerAndUpdateLocal", 1f);
+        }
 
     }// fetchActiveGameFormServerAndUpdateLocal
 

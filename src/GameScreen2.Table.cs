@@ -536,15 +536,22 @@ public partial class GameScreen2 : MonoBehaviour
 			Debug.Log (" www.text - "+www.text);
 
 			// Only the exact reply "key_updated", after trimming whitespace, starts the animation.
-			// Any other reply or a network error ends the coroutine silently, with no retry and no
-			// animation.
+			// Any other reply or a network error asks seat 1 again a second later.
 			if (www.text.Trim ().Equals ("key_updated")) 
 			{
 				// StartAnimation is invoked by name after 0.2 s, so renaming that method breaks
 				// this call without a compile error.
 				Invoke ("StartAnimation",0.2f);
 			}
+			else
+			{
+				Invoke ("askPlayer1ToStartTheGame",1f);
+			}
 		} 
+		else
+		{
+			Invoke ("askPlayer1ToStartTheGame",1f);
+		}
 
 	}
 

@@ -159,6 +159,8 @@ public class ScreensTests {
     public void GameScreen2Seat3DealsServerHandAndAsksSeat1ToStart() {
         StartRegistered(newMenu: false);
         var (gameKey, guestKey) = Pair(3);
+        // The first fetch of the game and the first request to start fail: both are sent again.
+        Harness.FailFirst("fetch_new_game_from_active_game.php", "value=4");
         Open("isGameScreen2PanelVisible");
         string screen = Until("(Card/DK)", 10f);
         Assert.Contains("(Card/S4)", screen);
