@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -20,10 +22,7 @@ public static class Harness {
         AppDomain.CurrentDomain.ProcessExit += (s, e) => StopServer();
         for (int attempt = 1; ; attempt++) {
             StopServer();
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            string url = FreeLoopbackUrl();
             ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardError = true };
             start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "GameServer.dll"));
             start.ArgumentList.Add("--url");
@@ -40,24 +39,29 @@ public static class Harness {
         }
     }
 
+    private static string FreeLoopbackUrl() {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return url;
+    }
+
     /// <summary>
     /// Puts a proxy in front of the server, which fails the first request whose URL contains each
     /// part (reply 500) and passes every other request on, and points GAME_SERVER at it.
     /// </summary>
     public static void FailFirst(params string[] parts) {
         string target = Environment.GetEnvironmentVariable("GAME_SERVER");
-        var pending = new System.Collections.Generic.List<string>(parts);
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        var pending = new List<string>(parts);
+        string url = FreeLoopbackUrl();
         HttpListener listener = new HttpListener();
         listener.Prefixes.Add(url + "/");
         listener.Start();
-        System.Threading.Tasks.Task.Run(async () => {
+        Task.Run(async () => {
             while (true) {
                 HttpListenerContext context = await listener.GetContextAsync();
-                _ = System.Threading.Tasks.Task.Run(async () => {
+                _ = Task.Run(async () => {
                     string part;
                     lock (pending) {
                         part = pending.Find(p => context.Request.RawUrl.Contains(p));
